@@ -1,0 +1,9 @@
+namespace GenericBO
+{
+    public class OutputUCData
+    {
+        public OutputUCData()
+        {
+        }
+    }
+}

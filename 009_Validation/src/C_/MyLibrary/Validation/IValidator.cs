@@ -1,0 +1,9 @@
+namespace Validation
+{
+    public interface IValidator
+    {
+        string ErrorMessage { get; }
+
+        bool IsValid(string parameterValue);
+    }
+}
