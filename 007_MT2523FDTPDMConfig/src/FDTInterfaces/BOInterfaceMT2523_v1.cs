@@ -27,7 +27,7 @@ using FdtXmler.Communication;
 
 using Protocols;
 
-using FDTInterfaces.BO.Generic;
+using static FDTInterfaces.BO.Generic;
 using FDTInterfaces.XmlHelper;
 
 using Logger;
@@ -185,13 +185,15 @@ namespace FDTInterfaces
 
                 string path = hkfunc.GetLoggerPath();
 
-                logService.Initialize(Logger.LogLevel.ERROR, "ErrorLogger", path);
-                logService.Initialize(Logger.LogLevel.INFORMATION, "InfoLogger", path);
+                logService.Initialize(Logger.LogLevel.Error, "ErrorLogger", path);
+                logService.Initialize(Logger.LogLevel.Info, "InfoLogger", path);
 
                 mlist = new List<ActiveXList>();
 
                 xmlManager = new FdtXmler.FdtXmler();
                 chnlfdt = new fdtchannel();
+                DtSet = new DataSetManager();
+                actvx = this;
                 bIsLocked = false;
                 enumVar = DTMState.up;
 
@@ -224,7 +226,7 @@ namespace FDTInterfaces
 
                 uploadRequest = new List<string>();
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "BOInterface()", "In BOInterface Constructor");
+                this.logService.LogMessage(LogLevel.Info, "BOInterface()", "In BOInterface Constructor");
 
                 bConnected = false;
                 cancelButtonClickedStatus = false;
@@ -232,7 +234,7 @@ namespace FDTInterfaces
             catch
                 (Exception ex)
             {
-                this.logService.LogMessage(Logger.LogLevel.ERROR, "BOInterface()", ex.Message);
+                this.logService.LogMessage(Logger.LogLevel.Error, "BOInterface()", ex.Message);
             }
         }
 
@@ -285,12 +287,12 @@ namespace FDTInterfaces
                         break;
                 }
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "IDtm.Environment()", "In IDtm.Environment");
+                this.logService.LogMessage(LogLevel.Info, "IDtm.Environment()", "In IDtm.Environment");
                 return true;
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IDtm.Environment()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "IDtm.Environment()", ex.Message);
                 return false;
             }
         }
@@ -322,12 +324,12 @@ namespace FDTInterfaces
                 this.FdtContainer = null;
                 this.DtmEvents = null;
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "IDtm.PrepareToRelease()", "In IDtm.PrepareToRelease");
+                this.logService.LogMessage(LogLevel.Info, "IDtm.PrepareToRelease()", "In IDtm.PrepareToRelease");
                 return true;
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IDtm.PrepareToRelease()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "IDtm.PrepareToRelease()", ex.Message);
                 return false;
             }
         }
@@ -377,13 +379,13 @@ namespace FDTInterfaces
                 
                 this.enumVar = DTMState.running;
                 this.DtmDataSt = DTMDataState.DTMdefault;
-                this.logService.LogMessage(LogLevel.INFORMATION, "IDtm.InitNew()", "In IDtm.InitNew");
+                this.logService.LogMessage(LogLevel.Info, "IDtm.InitNew()", "In IDtm.InitNew");
 
                 return true;
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IDtm.InitNew()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "IDtm.InitNew()", ex.Message);
                 return false;
             }
         }
@@ -439,13 +441,13 @@ namespace FDTInterfaces
                 this.strAdministrator = info.GetAttribute("administrator");
 
                 this.enumVar = DTMState.configured;
-                this.logService.LogMessage(LogLevel.INFORMATION, "IDtm.Config()", "In IDtm.Config");
+                this.logService.LogMessage(LogLevel.Info, "IDtm.Config()", "In IDtm.Config");
 
                 return true;
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IDtm.Config()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "IDtm.Config()", ex.Message);
                 return false;
             }
         }
@@ -563,12 +565,12 @@ namespace FDTInterfaces
 
                 this.DtmEvents.OnFunctionChanged(this.strSystemTag);
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "IDtm.SetCommunication()", "In IDtm.SetCommunication");
+                this.logService.LogMessage(LogLevel.Info, "IDtm.SetCommunication()", "In IDtm.SetCommunication");
                 return true;
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IDtm.SetCommunication()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "IDtm.SetCommunication()", ex.Message);
                 return false;
             }
         }
@@ -630,7 +632,7 @@ namespace FDTInterfaces
 
                     DtmEvents.OnPreparedToReleaseCommunication(strSystemTag);
 
-                    this.logService.LogMessage(LogLevel.INFORMATION, "IDtm.PrepareToReleaseCommunication()", "In IDtm.PrepareToReleaseCommunication");
+                    this.logService.LogMessage(LogLevel.Info, "IDtm.PrepareToReleaseCommunication()", "In IDtm.PrepareToReleaseCommunication");
                     return true;
                 }
                 else
@@ -638,7 +640,7 @@ namespace FDTInterfaces
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IDtm.PrepareToReleaseCommunication()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "IDtm.PrepareToReleaseCommunication()", ex.Message);
                 return false;
             }
             
@@ -648,7 +650,7 @@ namespace FDTInterfaces
         {
             try
             {
-                this.logService.LogMessage(LogLevel.INFORMATION, "IDtm.ReleaseCommunication()", "In IDtm.ReleaseCommunication");
+                this.logService.LogMessage(LogLevel.Info, "IDtm.ReleaseCommunication()", "In IDtm.ReleaseCommunication");
 
                 if (this.enumVar != DTMState.communicationset)
                     return false;
@@ -677,7 +679,7 @@ namespace FDTInterfaces
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IDtm.ReleaseCommunication()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "IDtm.ReleaseCommunication()", ex.Message);
                 return false;
             }
         }
@@ -718,11 +720,11 @@ namespace FDTInterfaces
                         break;
                 }
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "BOInterface.OnOnlineStateChanged()", "In BOInterface.OnOnlineStateChanged()");
+                this.logService.LogMessage(LogLevel.Info, "BOInterface.OnOnlineStateChanged()", "In BOInterface.OnOnlineStateChanged()");
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.OnOnlineStateChanged()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.OnOnlineStateChanged()", ex.Message);
             }
         }
 
@@ -732,19 +734,19 @@ namespace FDTInterfaces
             {
                 if (!(this.enumVar == DTMState.configured))
                 {
-                    this.logService.LogMessage(LogLevel.INFORMATION, "IDtm.PrepareToDelete()", "DTM state not configured");
+                    this.logService.LogMessage(LogLevel.Info, "IDtm.PrepareToDelete()", "DTM state not configured");
                     return false;
                 }
 
                 this.enumVar = DTMState.destroyed;
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "IDtm.PrepareToDelete()", "DTM state destroyed");
+                this.logService.LogMessage(LogLevel.Info, "IDtm.PrepareToDelete()", "DTM state destroyed");
 
                 return true;
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IDtm.PrepareToDelete()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "IDtm.PrepareToDelete()", ex.Message);
                 return false;
             }
         }
@@ -769,13 +771,13 @@ namespace FDTInterfaces
 
                 string languagePath = hkfunc.GetFdtDtmLanguageStringsPath();
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "IDtm.SetLanguage()", " In IDtm.SetLanguage()");
+                this.logService.LogMessage(LogLevel.Info, "IDtm.SetLanguage()", " In IDtm.SetLanguage()");
 
                 return true;
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.SetLanguage()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.SetLanguage()", ex.Message);
                 return false;
             }
         }
@@ -795,7 +797,7 @@ namespace FDTInterfaces
 
                 doc.Load(strio);
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "IDtm.GetFunctions()", " In IDtm.GetFunctions()");
+                this.logService.LogMessage(LogLevel.Info, "IDtm.GetFunctions()", " In IDtm.GetFunctions()");
 
                 string strDevFunc = doc.InnerXml;
 
@@ -803,7 +805,7 @@ namespace FDTInterfaces
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.GetFunctions()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.GetFunctions()", ex.Message);
                 return ex.Message;
             }
         }
@@ -818,14 +820,14 @@ namespace FDTInterfaces
 
                 this.DtmEvents.OnInvokedFunctionFinished(id, debugByStep);
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "IDtm.InvokeFunctionRequest()", " In IDtm.InvokeFunctionRequest()");
+                this.logService.LogMessage(LogLevel.Info, "IDtm.InvokeFunctionRequest()", " In IDtm.InvokeFunctionRequest()");
 
 
                 return true;
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.InvokeFunctionRequest()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.InvokeFunctionRequest()", ex.Message);
                 return false;
             }
         }
@@ -843,13 +845,13 @@ namespace FDTInterfaces
 
                 this.bPrivateDialogEnabled = enabled;
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "IDtm.PrivateDialogEnabled()", " In IDtm.PrivateDialogEnabled()");
+                this.logService.LogMessage(LogLevel.Info, "IDtm.PrivateDialogEnabled()", " In IDtm.PrivateDialogEnabled()");
 
                 return true;
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.PrivateDialogEnabled()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.PrivateDialogEnabled()", ex.Message);
                 return false;
             }
         }
@@ -858,12 +860,12 @@ namespace FDTInterfaces
         {
             if (!(this.enumVar == DTMState.up))
             {
-                this.logService.LogMessage(LogLevel.INFORMATION, "DTMState", "Up");
+                this.logService.LogMessage(LogLevel.Info, "DTMState", "Up");
                 return;
             }
 
             this.enumVar = DTMState.newcreated;
-            this.logService.LogMessage(LogLevel.INFORMATION, "DTMState", "NewCreated");
+            this.logService.LogMessage(LogLevel.Info, "DTMState", "NewCreated");
         }
 
         void UCOMIPersistPropertyBag.Load(UCOMIPropertyBag pPropBag, UCOMIErrorLog pErrorLog)
@@ -879,7 +881,7 @@ namespace FDTInterfaces
 
                 object vPropValue;
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "LoadDTM", "ReadParameters");
+                this.logService.LogMessage(LogLevel.Info, "LoadDTM", "ReadParameters");
 
                 pPropBag.Read("Version", out vPropValue, pErrorLog);
                 version = vPropValue.ToString();
@@ -931,7 +933,7 @@ namespace FDTInterfaces
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.UCOMIPersistPropertyBag.Load()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.UCOMIPersistPropertyBag.Load()", ex.Message);
             }
         }
 
@@ -948,7 +950,7 @@ namespace FDTInterfaces
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.UCOMIPersistPropertyBag.Save()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.UCOMIPersistPropertyBag.Save()", ex.Message);
             }
         }
 
@@ -967,7 +969,7 @@ namespace FDTInterfaces
             propValue = this.strUUID;
             pPropBag.Write("UUID", ref propValue);
 
-            this.logService.LogMessage(LogLevel.INFORMATION, "SaveDTM", "WriteParameters");
+            this.logService.LogMessage(LogLevel.Info, "SaveDTM", "WriteParameters");
 
             foreach (RequestGroups RG in userInterfaceParams.RequestGroupList)
             {
@@ -1013,7 +1015,7 @@ namespace FDTInterfaces
                 tempstrInformation = sReader.ReadToEnd();
                 sReader.Close();
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "IDtmInformation.GetInformation()", "In IDtmInformation.GetInformation()");
+                this.logService.LogMessage(LogLevel.Info, "IDtmInformation.GetInformation()", "In IDtmInformation.GetInformation()");
 
                 realString = tempstrInformation;
                 return realString;
@@ -1033,7 +1035,7 @@ namespace FDTInterfaces
             string tempstrParameter = sReader.ReadToEnd();
             sReader.Close();
 
-            this.logService.LogMessage(LogLevel.INFORMATION, "IDtmInformation.GetParameters()", "In IDtmInformation.GetParameters()");
+            this.logService.LogMessage(LogLevel.Info, "IDtmInformation.GetParameters()", "In IDtmInformation.GetParameters()");
 
             string realString = tempstrParameter;
 
@@ -1046,14 +1048,14 @@ namespace FDTInterfaces
         {
             if (this.enumVar == DTMState.destroyed)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IDtmInformation.SetParameters()", "DtmState is destroyed");
+                this.logService.LogMessage(LogLevel.Error, "IDtmInformation.SetParameters()", "DtmState is destroyed");
                 return false;
             }
 
             bIsLocked = this.FdtContainer.LockDataSet(this.strSystemTag);
             if (!bIsLocked)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IDtmInformation.SetParameters()", "DataSet not locked");
+                this.logService.LogMessage(LogLevel.Error, "IDtmInformation.SetParameters()", "DataSet not locked");
                 return false;
             }
 
@@ -1521,13 +1523,13 @@ namespace FDTInterfaces
             try
             {
                 genFDTDTMDevParams = XmlHelper.XmlHelper.GetXmlObject<GenFDTDTMDeviceParameters>(xmlFile);
-                this.logService.LogMessage(LogLevel.INFORMATION, "AddDevCmdParamAsXML()", "Parsing FdtdtmDevicParameters");
+                this.logService.LogMessage(LogLevel.Info, "AddDevCmdParamAsXML()", "Parsing FdtdtmDevicParameters");
 
                 ExtractToolTipInformation();
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.AddDevCmdParamAsXML()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.AddDevCmdParamAsXML()", ex.Message);
             }
 
             return true;
@@ -1538,18 +1540,18 @@ namespace FDTInterfaces
             try
             {
                 userInterfaceParams = XmlHelper.XmlHelper.GetXmlObject<UserInterfaceParameters>(xmlFile);
-                this.logService.LogMessage(LogLevel.INFORMATION, "AddUserInterfaceParamAsXML()", "Parsing UserInterfaceParamAsXML");
+                this.logService.LogMessage(LogLevel.Info, "AddUserInterfaceParamAsXML()", "Parsing UserInterfaceParamAsXML");
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.AddUserInterfaceParamAsXML()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.AddUserInterfaceParamAsXML()", ex.Message);
             }
             return true;
         }
 
         string IDtmActiveXInformation.GetActiveXGuid(string functionCall)
         {
-            this.logService.LogMessage(LogLevel.INFORMATION, "IDtmActiveXInformation.GetActiveXGuid()", "Get GUID for ActiveX control");
+            this.logService.LogMessage(LogLevel.Info, "IDtmActiveXInformation.GetActiveXGuid()", "Get GUID for ActiveX control");
 
             string strGuid = null;
 
@@ -1579,7 +1581,7 @@ namespace FDTInterfaces
 
         string IDtmActiveXInformation.GetActiveXProgId(string functionCall)
         {
-            this.logService.LogMessage(LogLevel.INFORMATION, "IDtmActiveXInformation.GetActiveXProgId()", "Get Active X program ID");
+            this.logService.LogMessage(LogLevel.Info, "IDtmActiveXInformation.GetActiveXProgId()", "Get Active X program ID");
             if (this.enumVar == DTMState.destroyed)
                 return null;
 
@@ -1606,12 +1608,12 @@ namespace FDTInterfaces
                     poObj = (GenericBO.IGenPO)GetDtmGenPO(i);
                     poObj.InitialiseUIData(ref genFDTDTMDevParams, ref userInterfaceParams, loadDefaultValues);
                     poObj.UpdateConnectionStatus(bConnected);
-                    this.logService.LogMessage(LogLevel.INFORMATION, "IGenbo.Attach()", "IGenbo.Attach()");
+                    this.logService.LogMessage(LogLevel.Info, "IGenbo.Attach()", "IGenbo.Attach()");
                 }
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.IGenbo.Attach()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.IGenbo.Attach()", ex.Message);
             }
 
         }
@@ -1633,7 +1635,7 @@ namespace FDTInterfaces
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.UploadRequest()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.UploadRequest()", ex.Message);
             }
             finally
             {
@@ -1754,7 +1756,7 @@ namespace FDTInterfaces
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.ReadData()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.ReadData()", ex.Message);
             }
         }
 
@@ -2196,7 +2198,7 @@ namespace FDTInterfaces
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.DownloadRequest()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.DownloadRequest()", ex.Message);
             }
             finally
             {
@@ -2272,7 +2274,7 @@ namespace FDTInterfaces
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.DownloadRequest()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.DownloadRequest()", ex.Message);
             }
 
             return true;
@@ -2329,7 +2331,7 @@ namespace FDTInterfaces
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.AddActiveX()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.AddActiveX()", ex.Message);
             }
         }
 
@@ -2338,11 +2340,11 @@ namespace FDTInterfaces
             try
             {
                 this.Remove(activexid);
-                this.logService.LogMessage(LogLevel.INFORMATION, "BOInterface.IGenbo.Detach()", "Remove ActiveX");
+                this.logService.LogMessage(LogLevel.Info, "BOInterface.IGenbo.Detach()", "Remove ActiveX");
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.IGenbo.Detach()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.IGenbo.Detach()", ex.Message);
             }
 
         }
@@ -2410,7 +2412,7 @@ namespace FDTInterfaces
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IFdtEvents.OnLockDataSet()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "IFdtEvents.OnLockDataSet()", ex.Message);
             }
         }
 
@@ -2442,11 +2444,11 @@ namespace FDTInterfaces
                     objPoolingTimer.Tick += new EventHandler(objDispatcherTimer_Tick);
                     objPoolingTimer.Start();
                 }
-                this.logService.LogMessage(LogLevel.INFORMATION, "IFdtCommunicationEvents.OnConnectResponse()", response);
+                this.logService.LogMessage(LogLevel.Info, "IFdtCommunicationEvents.OnConnectResponse()", response);
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IFdtCommunicationEvents.OnConnectResponse()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "IFdtCommunicationEvents.OnConnectResponse()", ex.Message);
             }
         }
 
@@ -2495,7 +2497,7 @@ namespace FDTInterfaces
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.UploadRequest()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.UploadRequest()", ex.Message);
             }
         }
 
@@ -2524,11 +2526,11 @@ namespace FDTInterfaces
                 this.reqtyp = FDTInterfaces.BO.Generic.requesttype.disconnect;
                 OnResponseAvailable(reqtyp, invokeId, response);
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "IFdtCommunicationEvents.OnDisconnectResponse()", response);
+                this.logService.LogMessage(LogLevel.Info, "IFdtCommunicationEvents.OnDisconnectResponse()", response);
             }
             catch(Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IFdtCommunicationEvents.OnDisconnectResponse()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "IFdtCommunicationEvents.OnDisconnectResponse()", ex.Message);
             }
         }
 
@@ -2706,7 +2708,7 @@ namespace FDTInterfaces
 
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.ReadData()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.ReadData()", ex.Message);
             }
 
         }
@@ -2762,11 +2764,11 @@ namespace FDTInterfaces
 
                 this.OnResponseAvailable(FDTInterfaces.BO.Generic.requesttype.transaction, invokeId, response);
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "IFdtCommunicationEvents.OnTransactionResponse()", response);
+                this.logService.LogMessage(LogLevel.Info, "IFdtCommunicationEvents.OnTransactionResponse()", response);
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IFdtCommunicationEvents.OnTransactionResponse()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "IFdtCommunicationEvents.OnTransactionResponse()", ex.Message);
             }
         }
 
@@ -2785,13 +2787,13 @@ namespace FDTInterfaces
 
                 hkstrDoc = sReader.ReadToEnd();
 
-                this.logService.LogMessage(LogLevel.INFORMATION, "IDtmDocumentation.GetDocumentation()", "DTM GetDocumentation");
+                this.logService.LogMessage(LogLevel.Info, "IDtmDocumentation.GetDocumentation()", "DTM GetDocumentation");
 
                 sReader.Close();
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "IDtmDocumentation.GetDocumentation()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "IDtmDocumentation.GetDocumentation()", ex.Message);
             }
 
             return hkstrDoc;
@@ -2839,7 +2841,7 @@ namespace FDTInterfaces
              }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.DownloadAllToDevice()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.DownloadAllToDevice()", ex.Message);
             }
             finally
             {
@@ -2910,7 +2912,7 @@ namespace FDTInterfaces
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.UploadRequest()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.UploadRequest()", ex.Message);
             }
             finally
             {
@@ -2980,7 +2982,7 @@ namespace FDTInterfaces
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "BOInterface.UploadRequest()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "BOInterface.UploadRequest()", ex.Message);
             }
 
             DtmEvents.OnUploadFinished(invokeId, true);
@@ -3282,7 +3284,7 @@ namespace FDTInterfaces
                         break;
 
                     case "DataByte1MaskF8":
-                        devParam.value = ((Convert.ToByte(strData) & 0xF8) / 8).ToString();
+                        devParam.value = ((Convert.ToByte(strData, 16) & 0xF8) / 8).ToString();
                         break;
 
                     case "DataEnum1":

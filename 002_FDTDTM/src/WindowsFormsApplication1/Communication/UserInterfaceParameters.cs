@@ -40,10 +40,10 @@ namespace FdtXmler.Communication {
                 this._vendor = "";
                 this._requestGroupsList = new System.Collections.Generic.List<RequestGroups>();
                 logService = new Logger.LogService();
-                logService.Initialize(Logger.LogLevel.SEVERE, "ErrorLogger", "C:\\Program Files (x86)\\MeltaNo\\MT2523 Rev 1 DTM\\Configuration\\Logger\\");
+                logService.Initialize(Logger.LogLevel.Error, "ErrorLogger", "C:\\Program Files (x86)\\MeltaNo\\MT2523 Rev 1 DTM\\Configuration\\Logger\\");
             }
             catch {
-                logService.LogMessage(Logger.LogLevel.SEVERE, "C:\\Program Files (x86)\\MeltaNo\\MT2523 Rev 1 DTM\\Configuration\\Logger", "FdtXmler.UserInterfaceParameters");
+                logService.LogMessage(Logger.LogLevel.Error, "C:\\Program Files (x86)\\MeltaNo\\MT2523 Rev 1 DTM\\Configuration\\Logger", "FdtXmler.UserInterfaceParameters");
             }
         }
 

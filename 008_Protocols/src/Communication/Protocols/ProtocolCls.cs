@@ -121,7 +121,7 @@ namespace Protocols
             // Check the protocol UUID
             switch(strUUID)
             {
-                case UUIDHart:
+                case GenericCls.UUIDHart:
                 {
                     if (bsetcomm == true)
                     {

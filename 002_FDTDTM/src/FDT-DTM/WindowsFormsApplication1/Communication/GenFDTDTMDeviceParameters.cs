@@ -21,9 +21,9 @@ namespace FdtXmler.Communication {
                 this._devCommandsList = new System.Collections.Generic.List<DevCommands>();
                 this.genFDTDTMDeviceParametersBus = "";
                 logService = new Logger.LogService();
-                logService.Initialize(Logger.LogLevel.SEVERE, "ErrorLogger", "C:\\Program Files (x86)\\DalneVan\\SMARTPoz 8400S Rev 1 DTM\\Configuration\\Logger\\");
+                logService.Initialize(Logger.LogLevel.Error, "ErrorLogger", "C:\\Program Files (x86)\\DalneVan\\SMARTPoz 8400S Rev 1 DTM\\Configuration\\Logger\\");
             } catch (System.Exception ex) {
-                logService.LogMessage(Logger.LogLevel.SEVERE, "FdtXmler.GenFDTDTMDeviceParameters()", ex.Message);
+                logService.LogMessage(Logger.LogLevel.Error, "FdtXmler.GenFDTDTMDeviceParameters()", ex.Message);
             }
         }
         

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
-using Common;
 
 using Jigfdt.Fdt100;
 using FdtXmler;
@@ -240,14 +239,14 @@ namespace DtmUserInterface
 
                 // Set the path for logging
                 String logpath = this.hkfunc.GetLoggerPath();
-                this.logService.Initialize(LogLevel.ERROR, "ErrorLogger", logpath);
-                this.logService.Initialize(LogLevel.INFO, "InfoLogger", logpath);
+                this.logService.Initialize(LogLevel.Error, "ErrorLogger", logpath);
+                this.logService.Initialize(LogLevel.Info, "InfoLogger", logpath);
 
-                this.logService.LogMessage(LogLevel.INFO, "Device DTM", "DTM Initialised");
+                this.logService.LogMessage(LogLevel.Info, "Device DTM", "DTM Initialised");
             }
             catch (Exception ex)
             {
-                logService.LogMessage(LogLevel.ERROR, "Device()", ex.Message);
+                logService.LogMessage(LogLevel.Error, "Device()", ex.Message);
             }
 
         }
@@ -280,7 +279,7 @@ namespace DtmUserInterface
             }
             catch (Exception ex)
             {
-                logService.LogMessage(LogLevel.ERROR, "Sending commandlist From Timer_Tick Function From DtmMain.cs fails", ex.Message);
+                logService.LogMessage(LogLevel.Error, "Sending commandlist From Timer_Tick Function From DtmMain.cs fails", ex.Message);
             }
         }
         /// <summary>
@@ -300,7 +299,7 @@ namespace DtmUserInterface
             }
             catch (Exception ex)
             {
-                logService.LogMessage(LogLevel.ERROR, "DTM Tree Creation Failed In Function CreateDTMTree", ex.Message);
+                logService.LogMessage(LogLevel.Error, "DTM Tree Creation Failed In Function CreateDTMTree", ex.Message);
             }
         }
 
@@ -404,16 +403,16 @@ namespace DtmUserInterface
                 strInvokeId = invokeId;
                 genBOObject = (IGenbo)dtm;
                 genBOObject.Attach(this, ref activexid, ref objcontainer);
-                genBOObject.GetSystemTag(ref SystemTag);
+                genBOObject.GetSystemTag(out SystemTag);
 
                 param = new List<object>();
                 genBOObject.InitialiseUIData();
-                logService.LogMessage(LogLevel.INFO, "DtmMain.Init()", "DTM Initialised");
+                logService.LogMessage(LogLevel.Info, "DtmMain.Init()", "DTM Initialised");
                 return true;
             }
             catch (Exception ex)
             {
-                logService.LogMessage(LogLevel.ERROR, "DtmMain.Init()", ex.Message);
+                logService.LogMessage(LogLevel.Error, "DtmMain.Init()", ex.Message);
                 return false;
             }
         }
@@ -438,7 +437,7 @@ namespace DtmUserInterface
                         op.OnApplicationClosed(strInvokeId);
 
                     }
-                    logService.LogMessage(LogLevel.INFO, "DtmMain.PrepareToRelease()", "DTM to be released");
+                    logService.LogMessage(LogLevel.Info, "DtmMain.PrepareToRelease()", "DTM to be released");
 
                     return true;
                 }
@@ -446,7 +445,7 @@ namespace DtmUserInterface
             }
             catch (Exception ex)
             {
-                logService.LogMessage(LogLevel.ERROR, "DtmMain.PrepareToRelease()", ex.Message);
+                logService.LogMessage(LogLevel.Error, "DtmMain.PrepareToRelease()", ex.Message);
                 return false;
             }
         }
@@ -458,6 +457,14 @@ namespace DtmUserInterface
         {
             List<object> parameters = new List<object>();
             return parameters;
+        }
+
+        /// <summary>
+        /// IGenPO Method: the control's prog id
+        /// </summary>
+        public string GetActiveXProgID()
+        {
+            return "MT2523v1DtmUserInterface.DtmMain";
         }
         #endregion
 
@@ -540,7 +547,7 @@ namespace DtmUserInterface
             }
             catch (Exception ex)
             {
-                logService.LogMessage(LogLevel.ERROR, "DtmMain.InitialiseUIData()", ex.Message);
+                logService.LogMessage(LogLevel.Error, "DtmMain.InitialiseUIData()", ex.Message);
             }
         }
 
@@ -653,7 +660,7 @@ namespace DtmUserInterface
             }
             catch (Exception ex )
             {
-                this.logService.LogMessage(LogLevel.ERROR, "GetUserInputForUploadingToDevice Function  fails", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "GetUserInputForUploadingToDevice Function  fails", ex.Message);
                 return null;
             }
         }
@@ -809,7 +816,7 @@ namespace DtmUserInterface
                     {
                         op.OnApplicationClosed(strInvokeId);
                     }
-                    this.logService.LogMessage(LogLevel.INFO, "DtmMain.CloseActiveXControlRequest()", "Closing ActiveX control");
+                    this.logService.LogMessage(LogLevel.Info, "DtmMain.CloseActiveXControlRequest()", "Closing ActiveX control");
 
                     return true;
                 }
@@ -817,7 +824,7 @@ namespace DtmUserInterface
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "DtmMain.CloseActiveXControlRequest()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "DtmMain.CloseActiveXControlRequest()", ex.Message);
                 return false;
             }
         }
@@ -827,7 +834,7 @@ namespace DtmUserInterface
         /// </summary>
         public bool OpenActiveXControlRequest(string systemTag, string functionCall)
         {
-            this.logService.LogMessage(LogLevel.INFO, "DtmMain.OpenActiveXControlRequest()", "Opening activeX control");
+            this.logService.LogMessage(LogLevel.Info, "DtmMain.OpenActiveXControlRequest()", "Opening activeX control");
             return true;
         }
 
@@ -836,7 +843,7 @@ namespace DtmUserInterface
         /// </summary>
         public bool ExitApplication(string invokeId)
         {
-            this.logService.LogMessage(LogLevel.INFO, "DtmMain.ExitApplication()", "exiting application");
+            this.logService.LogMessage(LogLevel.Info, "DtmMain.ExitApplication()", "exiting application");
             return true;
         }
 
@@ -845,7 +852,7 @@ namespace DtmUserInterface
         /// </summary>
         public bool StartApplication(string invokeId, string functionCall, string windowTitle)
         {
-            this.logService.LogMessage(LogLevel.INFO, "DtmMain.StartApplication()", "Start application");
+            this.logService.LogMessage(LogLevel.Info, "DtmMain.StartApplication()", "Start application");
             return true;
         }
 
@@ -883,7 +890,7 @@ namespace DtmUserInterface
             }
             catch (Exception ex)
             {
-                this.logService.LogMessage(LogLevel.ERROR, "DtmMain.navigationTreeView_AfterSelect()", ex.Message);
+                this.logService.LogMessage(LogLevel.Error, "DtmMain.navigationTreeView_AfterSelect()", ex.Message);
             }
         }
 
@@ -1179,7 +1186,7 @@ namespace DtmUserInterface
             }
             catch (Exception ex)
             {
-                logService.LogMessage(LogLevel.ERROR, "Upload from Device", ex.Message);
+                logService.LogMessage(LogLevel.Error, "Upload from Device", ex.Message);
             }
         }
         private void CallTheUpdateUIModule(TreeNode childNode, ref List<int> commandsList)
@@ -1215,7 +1222,7 @@ namespace DtmUserInterface
             }
             catch (Exception ex)
             {
-                logService.LogMessage(LogLevel.ERROR, "GetCommandList function fails", ex.Message);
+                logService.LogMessage(LogLevel.Error, "GetCommandList function fails", ex.Message);
             }
         }
 
@@ -1254,7 +1261,7 @@ namespace DtmUserInterface
             }
             catch (Exception ex)
             {
-                logService.LogMessage(LogLevel.ERROR, "GetCommandList function fails", ex.Message);
+                logService.LogMessage(LogLevel.Error, "GetCommandList function fails", ex.Message);
             }
         }
 
@@ -1298,7 +1305,7 @@ namespace DtmUserInterface
             }
             catch (Exception ex)
             {
-                logService.LogMessage(LogLevel.ERROR, "GetDevCommandList function fails", ex.Message);
+                logService.LogMessage(LogLevel.Error, "GetDevCommandList function fails", ex.Message);
             }
         }
 
@@ -1359,7 +1366,7 @@ namespace DtmUserInterface
             }
             catch (Exception ex)
             {
-                logService.LogMessage(LogLevel.ERROR, "GetCommandList function fails", ex.Message);
+                logService.LogMessage(LogLevel.Error, "GetCommandList function fails", ex.Message);
             }
         }
 
@@ -1393,7 +1400,7 @@ namespace DtmUserInterface
             }
             catch (Exception ex)
             {
-                logService.LogMessage(LogLevel.ERROR, "Download to Device", ex.Message);
+                logService.LogMessage(LogLevel.Error, "Download to Device", ex.Message);
             }
         }
 
@@ -1429,7 +1436,7 @@ namespace DtmUserInterface
             }
             catch (Exception ex)
             {
-                logService.LogMessage(LogLevel.ERROR, "GetWriteCommandList function fails", ex.Message);
+                logService.LogMessage(LogLevel.Error, "GetWriteCommandList function fails", ex.Message);
             }
         }
 

@@ -1,0 +1,12 @@
+using System;
+
+namespace DtmUserInterface
+{
+    public class SubItemEventArgs : EventArgs
+    {
+    }
+
+    public class SubItemEndEditingEventArgs : SubItemEventArgs
+    {
+    }
+}

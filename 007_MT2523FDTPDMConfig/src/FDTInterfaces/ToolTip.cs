@@ -1,0 +1,24 @@
+namespace FDTInterfaces
+{
+    /// <summary>
+    /// Tool tip information of the device parameters, one instance as GenericBO.RootNode.
+    /// </summary>
+    public class ToolTip
+    {
+        private ToolTip()
+        {
+        }
+
+        private static ToolTip toolTip;
+
+        public static ToolTip RootNodeInstance()
+        {
+            if (toolTip == null)
+            {
+                toolTip = new ToolTip();
+            }
+
+            return toolTip;
+        }
+    }
+}
