@@ -1,0 +1,47 @@
+using Protocols;
+using Xunit;
+
+namespace MT2523v1Dtm.Tests
+{
+    public class ProtocolTests
+    {
+        private const string Fdt = "<FDT xmlns=\"x-schema:FDTHARTCommunicationSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\">";
+
+        [Fact]
+        public void InitDeviceLoadsFieldBusHartOnlyForTheHartProtocol()
+        {
+            ProtocolCls protocol = new ProtocolCls();
+            Assert.False(protocol.InitDevice("00000000-0000-0000-0000-000000000000", false, 0));
+            Assert.True(protocol.InitDevice(GenericCls.UUIDHart, false, 0));
+
+            string request = "";
+            Assert.True(protocol.Connect("0", "LT-101", ref request));
+            Assert.Contains("<ConnectRequest fdt:tag=\"LT-101\"", request);
+            Assert.Contains("<ShortAddress shortAddress=\"0\"", request);
+        }
+
+        [Fact]
+        public void ConnectResponseIsParsedAndACommunicationErrorReported()
+        {
+            ProtocolCls protocol = new ProtocolCls();
+            protocol.InitDevice(GenericCls.UUIDHart, false, 0);
+            string error = "";
+            Assert.True(protocol.Connectdone(Fdt + "<ConnectResponse fdt:tag=\"LT-101\" preambleCount=\"5\" primaryMaster=\"1\" communicationReference=\"ref-1\">"
+                + "<ShortAddress shortAddress=\"0\" /><LongAddress manufacturerId=\"62\" deviceTypeId=\"82\" address1=\"18\" address2=\"52\" address3=\"86\" />"
+                + "</ConnectResponse></FDT>", ref error));
+            Assert.False(protocol.Connectdone(Fdt + "<fdt:CommunicationError communicationError=\"noDevice\" /></FDT>", ref error));
+            Assert.Equal("noDevice", error);
+        }
+
+        [Fact]
+        public void DisconnectRequestCarriesTheCommunicationReference()
+        {
+            ProtocolCls protocol = new ProtocolCls();
+            protocol.InitDevice(GenericCls.UUIDHart, false, 0);
+            string request = "";
+            Assert.True(protocol.Disconnect("0", "ref-1", ref request));
+            Assert.Contains("<DisconnectRequest communicationReference=\"ref-1\"", request);
+            Assert.True(protocol.Disconnectdone(Fdt + "<DisconnectResponse communicationReference=\"ref-1\" /></FDT>"));
+        }
+    }
+}
