@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -111,6 +112,54 @@ namespace MT2523v1Dtm.Tests
                 Assert.Equal("1193046", online.Value("DEVICE_ID"));                              // DataByte3
                 Assert.Equal("123456", online.Value("FINAL_ASSEMBLY_NUMBER"));
                 Assert.Contains("OnUploadFinished True", online.Frame.Events);
+                Assert.Equal(online.Frame.Events.Count(e => e.StartsWith("LockDataSet")), online.Frame.Events.Count(e => e.StartsWith("UnlockDataSet")));
+            }
+        }
+
+        [Fact]
+        public void ReleasingOneDtmLeavesTheOtherItsChannel()
+        {
+            using (Online online = new Online())
+            {
+                using (new Online()) { }
+                Assert.True(online.Dtm.UploadRequest("upload1", ""));
+                Online.Pump(() => online.Value("TAG") != null);
+                Assert.Equal("LT-101", online.Value("TAG"));
+            }
+        }
+
+        [Fact]
+        public void PollingGoesOnAfterARefusedLockAndALostDeviceIsDisconnectedWithoutUserInterface()
+        {
+            LockRefusingFrame frame = new LockRefusingFrame();
+            HartChannel channel = new HartChannel();
+            BOInterface dtm = frame.CreateDtm(channel);
+            Online.Pump(() => frame.Events.Contains("OnOnlineStateChanged True"));
+            Assert.False(((GenericBO.IGenbo)dtm).Upload(new List<int> { 3 }));
+            Assert.False(dtm.UploadRequest("upload1", ""));
+            channel.Device.Answering = false;
+            Online.Pump(() => frame.Events.Contains("OnOnlineStateChanged False"), 20);
+            Assert.Contains("Disconnect", channel.Requests);
+            frame.ReleaseDtm(dtm);
+        }
+
+        private class LockRefusingFrame : FrameContainer, IFdtContainer
+        {
+            public new bool LockDataSet(string systemTag) { return false; }
+        }
+
+        [Fact]
+        public void DtmWithoutUserInterfaceIsSavedAndTheLoadedOneTakesItsLanguage()
+        {
+            using (Online online = new Online())
+            {
+                PropertyBag bag = new PropertyBag();
+                ((UCOMIPersistPropertyBag)online.Dtm).Save(bag, true, true);
+                Assert.Equal(FrameContainer.SystemTag, bag.Values["SystemTag"]);
+
+                BOInterface loaded = new BOInterface();
+                ((UCOMIPersistPropertyBag)loaded).Load(bag, null);
+                Assert.True(((IDtm)loaded).SetLanguage(1033));
             }
         }
 

@@ -45,6 +45,7 @@ namespace MT2523v1Dtm.Tests
         [Fact]
         public void HookfunctionGivesThePathsOfDeviceConfig()
         {
+            Assert.Equal(Installed("FDTXML"), new Hookfunction().DataReaderDTMConfig.GetValue("FDTXML"));
             Hookfunction hookfunction = new Hookfunction();
             Assert.Equal(Installed("FDTXML"), hookfunction.ReadRegistry());
             Assert.Equal(Installed("FDTXML") + "\\DTMInformation.xml", hookfunction.OnDTMBOGetInformation());
@@ -64,6 +65,11 @@ namespace MT2523v1Dtm.Tests
             DataReader reader = new DataReader(document);
             Assert.Equal("log", reader.GetValue("Logger"));
             Assert.Null(reader.GetValue("BinImages"));
+
+            document.LoadXml("<DeviceConfig><Logger>log</Logger></DeviceConfig>");
+            Assert.Equal("log", new DataReader(document).GetValue("Logger"));
+            document.LoadXml("<?xml version=\"1.0\"?><DeviceConfig><FDTXML>a</FDTXML><FDTXML>b</FDTXML><Logger>log</Logger></DeviceConfig>");
+            Assert.Equal("log", new DataReader(document).GetValue("Logger"));
         }
 
         [Fact]
@@ -154,6 +160,16 @@ namespace MT2523v1Dtm.Tests
             Assert.True(((DynamicXMLNode)second).TryGetIndex(null, new object[] { 0 }, out name));
             Assert.Equal("B", name);
             Assert.False(fdt.TryInvokeMember("NoSuchMethod", new object[0], out text));
+        }
+
+        [Fact]
+        public void DocumentsFailingValidationAreRefused()
+        {
+            const string Dtd = "<!DOCTYPE FDT [<!ELEMENT FDT EMPTY><!ATTLIST FDT tag CDATA #IMPLIED>]>";
+            FdtXmler.FdtXmler xmler = new FdtXmler.FdtXmler();
+            Assert.Null(xmler.LoadXml(Dtd + "<FDT><Level /></FDT>"));
+            Assert.Contains("Reason: The 'Level' element is not declared.", xmler.ToString());
+            Assert.NotNull(xmler.LoadXml(Dtd + "<FDT tag=\"LT-101\" />"));
         }
 
         [Fact]

@@ -12,7 +12,10 @@ namespace MT2523v1Dtm.Tests
         {
             ProtocolCls protocol = new ProtocolCls();
             Assert.False(protocol.InitDevice("00000000-0000-0000-0000-000000000000", false, 0));
+            Assert.True(protocol.InitDevice(GenericCls.UUIDHart, true, 1));
+            Assert.False(protocol.ChkProtSupport());
             Assert.True(protocol.InitDevice(GenericCls.UUIDHart, false, 0));
+            Assert.True(protocol.ChkProtSupport());
 
             string request = "";
             Assert.True(protocol.Connect("0", "LT-101", ref request));
@@ -31,6 +34,19 @@ namespace MT2523v1Dtm.Tests
                 + "</ConnectResponse></FDT>", ref error));
             Assert.False(protocol.Connectdone(Fdt + "<fdt:CommunicationError communicationError=\"noDevice\" /></FDT>", ref error));
             Assert.Equal("noDevice", error);
+        }
+
+        [Fact]
+        public void ConnectResponseCarriesTheSlaveAddressAndIsReadBack()
+        {
+            FDTInterfaces.FieldBusHART hart = new FDTInterfaces.FieldBusHART();
+            Assert.EndsWith("Templates", hart.DataReaderDTMConfig.GetValue("template"));
+            string response = "";
+            Assert.True(hart.OnConnectResponse("3", "LT-101", ref response));
+            Assert.Contains("<ConnectResponse fdt:tag=\"LT-101\" preambleCount=\"5\" primaryMaster=\"1\"", response);
+            Assert.Contains("<ShortAddress shortAddress=\"3\"", response);
+            string error = "";
+            Assert.True(hart.OnConnectDone(response, ref error));
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -100,6 +101,7 @@ namespace MT2523v1Dtm.Tests
             Assert.Equal("North Tank Level", Find<TextBox>("longTag").Text);
             Assert.Equal("15/Mar/2024", Find<TextBox>("date").Text);
             Assert.Equal("123456", Find<TextBox>("final_assembly_number").Text);
+            Assert.Equal(online.Frame.Events.Count(e => e.StartsWith("LockDataSet")), online.Frame.Events.Count(e => e.StartsWith("UnlockDataSet")));
         }
 
         [Fact]
@@ -143,6 +145,40 @@ namespace MT2523v1Dtm.Tests
             Assert.Equal("SILO 2", online.Value("DESCRIPTOR"));
             Assert.Equal("01/Feb/2025", online.Value("DATE"));
             Assert.Equal("South Silo Level", online.Value("LONGTAG"));
+        }
+
+        [Fact]
+        public void IntegerParameterIsWrittenMostSignificantByteFirst()
+        {
+            online.Dtm.GenFDTDTMDevParams.DevParamsList[0].DevParamList.Find(p => p.name == "TAG").storage = "DataInt";
+            Button("btnDeviceInfo").PerformClick();
+            Find<TextBox>("tag").Text = "258";
+            Button("btnDownload").PerformClick();
+            Online.Pump(() => online.Channel.Requests.Contains("Transaction 18"));
+            Assert.Equal(new byte[] { 0, 0, 1, 2 }, online.Channel.Device.Responses[13].Take(4));
+        }
+
+        [Fact]
+        public void NumericControlShowsItsValueWithoutToolTip()
+        {
+            NumericUpDown upDown = new NumericUpDown();
+            new BaseFormClass(dtmMain).UpdateTagAndCommandListNumericUpDownControl(new FdtXmler.Communication.IncludedParam { name = "PV", value = "7" }, upDown, new PictureBox(), null);
+            Assert.Equal("7", upDown.Text);
+        }
+
+        [Fact]
+        public void ControlIsMadeWithoutItsLogo()
+        {
+            string logo = new CallBacks.Hookfunction().GetFdtDtmImagePath() + "\\device_logo.png";
+            File.Move(logo, logo + ".away");
+            try
+            {
+                new DtmMain().Dispose();
+            }
+            finally
+            {
+                File.Move(logo + ".away", logo);
+            }
         }
 
         [Fact]

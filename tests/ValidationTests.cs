@@ -33,7 +33,7 @@ namespace MT2523v1Dtm.Tests
         }
 
         [Fact]
-        public void DoubleRangeTakesWholeNumbersInRangeAndStep()
+        public void DoubleRangeTakesNumbersInRangeAndStep()
         {
             ValidatorNumericRangeDouble validator = new ValidatorNumericRangeDouble(0, 10, 2);
             Assert.True(validator.IsValid("4"));
@@ -41,16 +41,18 @@ namespace MT2523v1Dtm.Tests
             Assert.False(validator.IsValid("12"));
             Assert.Equal("Parameter value is out of range [0,10].", validator.ErrorMessage);
             Assert.False(validator.IsValid("1.5"));
+            Assert.True(new ValidatorNumericRangeDouble(0, 10).IsValid("1.5"));
         }
 
         [Fact]
-        public void FloatTakesOneDigitAPointOrBackspace()
+        public void FloatTakesNumbersInRangeAPointOrBackspace()
         {
             ValidatorNumericRangeFloat validator = new ValidatorNumericRangeFloat(0, 20);
-            Assert.True(validator.IsValid("7"));
+            Assert.True(validator.IsValid("12.5"));
             Assert.True(validator.IsValid("."));
             Assert.True(validator.IsValid("\b"));
-            Assert.False(validator.IsValid("12"));
+            Assert.True(new ValidatorNumericRangeFloat().IsValid("-3"));
+            Assert.False(validator.IsValid("21"));
             Assert.Equal("Parameter value is out of range [0,20].", validator.ErrorMessage);
             Assert.False(validator.IsValid("e"));
             Assert.Equal("Not a valid double number.", validator.ErrorMessage);
@@ -65,6 +67,8 @@ namespace MT2523v1Dtm.Tests
             Assert.False(validator.IsValid("Lt"));
             Assert.Equal("Invalid character for packed ASCII.", validator.ErrorMessage);
             Assert.Equal("Invalid character for packed ASCII.", validator.ValidatorError);
+            Assert.True(validator.IsValid(""));
+            Assert.Equal("", validator.ErrorMessage);
         }
 
         [Fact]

@@ -99,7 +99,7 @@ namespace CallBacks
             {
                 if (dataReaderDTMCOnfig == null)
                 {
-                    dataReaderDTMCOnfig = new DataReader(DeviceDtmConfigFile);
+                    dataReaderDTMCOnfig = new DataReader(DeviceDtmConfigFile ?? GetRegistryPath());
                 }
 
                 return dataReaderDTMCOnfig;

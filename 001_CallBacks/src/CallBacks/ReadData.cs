@@ -36,11 +36,11 @@ namespace CallBacks
             try
             {
                 objCollection = new Dictionary<string, string>();
-                foreach (XmlNode node in objDataReader.ChildNodes[1].ChildNodes)
+                foreach (XmlNode node in objDataReader.DocumentElement.ChildNodes)
                 {
                     if (node.NodeType == XmlNodeType.Element)
                     {
-                        objCollection.Add(node.Name, node.InnerText);
+                        objCollection[node.Name] = node.InnerText;
                     }
                 }
             }

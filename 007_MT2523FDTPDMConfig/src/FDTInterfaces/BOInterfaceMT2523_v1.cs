@@ -121,7 +121,7 @@ namespace FDTInterfaces
         private DTMDataState DtmDataSt;
         public string strUUID;
         private string langaugeID;
-        private static XmlElement info;
+        private XmlElement info;
         private BusCategory busCategory;
         private string deviceName;
         private string version;
@@ -138,7 +138,7 @@ namespace FDTInterfaces
         public int nsupportedProt;
         private BusCategory[] bArrBusCat;
         private DeviceCmdDTMState DevCmdState;
-        public static IFdtCommunication CommunicationPointer;
+        public IFdtCommunication CommunicationPointer;
         private requesttype reqtyp;
         private IFdtCommunicationEvents CommEnvtsPtr;
         private string CommunicationIdentifier;
@@ -900,6 +900,10 @@ namespace FDTInterfaces
                 pPropBag.Read("UUID", out vPropValue, pErrorLog);
                 strUUID = vPropValue.ToString();
 
+                XmlDocument information = new XmlDocument();
+                information.Load(hkfunc.OnDTMBOGetInformation());
+                info = information.GetElementsByTagName("fdt:LanguageId")[0] as XmlElement;
+
                 if (this.userInterfaceParams == null)
                 {
                     String devUserInterface = hkfunc.OnDTMBOGetUserInterfaceParam();
@@ -943,7 +947,7 @@ namespace FDTInterfaces
             {
                 if (!cancelButtonClickedStatus)
                 {
-                    poObj.ApplySettings();
+                    poObj?.ApplySettings();
                 }
                 cancelButtonClickedStatus = false;
                 this.Save(false, null, pPropBag);
@@ -1862,6 +1866,7 @@ namespace FDTInterfaces
                     int iiIntVal = Int32.Parse(usrInput);
                     intermediateByteArray = new byte[4];
                     byte[] i32localByteArray = BitConverter.GetBytes(iiIntVal);
+                    Array.Reverse(i32localByteArray);
 
                     this.UpdateMainByteArray(ref main, i32localByteArray, position);
                     break;
@@ -2161,7 +2166,10 @@ namespace FDTInterfaces
             StopPollingTimers();
             uploadRequest.Clear();
             if (!this.FdtContainer.LockDataSet(this.strSystemTag))
+            {
+                StartPollingTimers();
                 return false;
+            }
             try
             {
             
@@ -2203,6 +2211,7 @@ namespace FDTInterfaces
             finally
             {
                 StartPollingTimers();
+                this.FdtContainer.UnlockDataSet(this.strSystemTag);
             }
             return true;
         }
@@ -2276,6 +2285,7 @@ namespace FDTInterfaces
             {
                 this.logService.LogMessage(LogLevel.Error, "BOInterface.DownloadRequest()", ex.Message);
             }
+            this.FdtContainer.UnlockDataSet(this.strSystemTag);
 
             return true;
         }
@@ -2507,7 +2517,7 @@ namespace FDTInterfaces
             if (!bGotResponseInTime)
             {
                 Disconnect();
-                poObj.UpdateConnectionStatus(false);
+                poObj?.UpdateConnectionStatus(false);
                 StopPollingTimers();
                 cmdDictionary.Clear();
             }
@@ -2877,7 +2887,10 @@ namespace FDTInterfaces
             StopPollingTimers();
             uploadRequest.Clear();
             if (!this.FdtContainer.LockDataSet(this.strSystemTag))
+            {
+                StartPollingTimers();
                 return false;
+            }
             try
             {
                 int count = 0;
@@ -2917,6 +2930,7 @@ namespace FDTInterfaces
             finally
             {
                 StartPollingTimers();
+                this.FdtContainer.UnlockDataSet(this.strSystemTag);
             }
             return true;
         }
@@ -2984,6 +2998,7 @@ namespace FDTInterfaces
             {
                 this.logService.LogMessage(LogLevel.Error, "BOInterface.UploadRequest()", ex.Message);
             }
+            this.FdtContainer.UnlockDataSet(this.strSystemTag);
 
             DtmEvents.OnUploadFinished(invokeId, true);
             

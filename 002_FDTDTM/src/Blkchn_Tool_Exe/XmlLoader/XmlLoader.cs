@@ -131,6 +131,7 @@ namespace FdtXmler
         {
             // Schemas come from the cache filled by the first pass; no external resources are fetched
             textReader.XmlResolver = null;
+            XmlHasErrors = false;
 
             XmlValidatingReader vr = new XmlValidatingReader(textReader);
             // Add dynamic schema
@@ -223,6 +224,7 @@ namespace FdtXmler
 
             XmlParseError = String.Format("Xml: \"{0}\"\nValidation failed:\nLine Number:{1}, Position: {2}\nReason: {3}",
                              _currentXmlDocument,args.Exception.LineNumber, args.Exception.LinePosition, args.Message);
+            XmlHasErrors = true;
 
 
         }

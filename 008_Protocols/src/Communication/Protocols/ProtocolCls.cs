@@ -227,7 +227,7 @@ namespace Protocols
             foreach(GenericCls.BusCategory Prot in bArrBusCat)
             {
                 counter = (int)Prot;
-                if( bArrBusCat[counter] == Buscat)
+                if( Prot == Buscat && Prot != GenericCls.BusCategory.bcUnknown)
 				{
 					bfound = true;
 					return true;

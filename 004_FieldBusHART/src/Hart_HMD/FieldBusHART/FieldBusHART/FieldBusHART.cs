@@ -53,7 +53,7 @@ namespace FDTInterfaces
         {
             get
             {
-                if (dataReaderDTMCOnfig == null) dataReaderDTMCOnfig = new DataReader(DeviceDtmConfigFile);
+                if (dataReaderDTMCOnfig == null) dataReaderDTMCOnfig = new DataReader(DeviceDtmConfigFile ?? strPathOfAssmbly + "\\DEVICE_CONFIG\\DeviceConfig.xml");
                 return dataReaderDTMCOnfig;
             }
         }
@@ -282,13 +282,11 @@ namespace FDTInterfaces
                 XmlNode oNode = nl.Item(0);
 
                 oNode.Attributes["fdt:tag"].Value = tag;
-                oNode.Attributes["preambleCount"].Value = tag;
-                oNode.Attributes["primaryMaster"].Value = tag;
                 oNode.Attributes["communicationReference"].Value = tag;
 
                 nl = root.GetElementsByTagName("ShortAddress");
                 oNode = nl.Item(0);
-                oNode.Attributes["shortAddress"].Value = tag;
+                oNode.Attributes["shortAddress"].Value = slvaddr;
                 document = xmlDoc.InnerXml;
             }
             catch

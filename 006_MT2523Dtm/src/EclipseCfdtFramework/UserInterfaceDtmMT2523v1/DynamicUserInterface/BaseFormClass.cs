@@ -1213,8 +1213,8 @@ namespace DtmUserInterface
                         tt.InitialDelay = 10;
                         tt.ShowAlways = true;
                         tt.SetToolTip(cbObject, param.description);
-                        cbObject.Text = param.value;
                     }
+                    cbObject.Text = param.value;
                 }
                 else
                 {

@@ -60,7 +60,7 @@ namespace DtmUserInterface
         /// <summary>
         /// Log Service
         /// </summary>
-        private LogService logService;
+        private LogService logService = new LogService();
 
         #endregion
 

@@ -57,7 +57,7 @@ namespace Validation
                     return true;
                 }
 
-                result = Convert.ToInt64(parameterValue, CultureInfo.InvariantCulture);
+                result = Convert.ToSingle(parameterValue, CultureInfo.InvariantCulture);
 
                 if (result >= Min && result <= Max)
                 {

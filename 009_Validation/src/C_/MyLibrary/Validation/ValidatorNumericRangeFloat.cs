@@ -38,7 +38,7 @@ namespace Validation
 
         public bool IsValid(string parameterValue)
         {
-            int result;
+            double result;
             try
             {
                 if (parameterValue == "\b" || parameterValue == ".")
@@ -46,10 +46,10 @@ namespace Validation
                     return true;
                 }
 
-                result = Convert.ToInt16(parameterValue, CultureInfo.InvariantCulture);
+                result = Convert.ToDouble(parameterValue, CultureInfo.InvariantCulture);
 
 
-                if (result >= 0 && result <= 9)
+                if (result >= Min && result <= Max)
                 {
                     errorText = string.Empty;
                     return true;

@@ -47,6 +47,8 @@ namespace Validation
         /// <returns>True if valid, otherwise false.</returns>
         public bool IsValid(string parameterValue)
         {
+            valid = true;
+            validatePackedAsciiCharMessage = string.Empty;
             if (parameterValue != null)
             {
 
