@@ -4,7 +4,6 @@ namespace FdtXmler {
 
     using System.Xml.Linq;
     using System.Reflection;
-    using System.Dynamic;
 
     public class DynamicXMLNode 
      {
@@ -30,11 +29,11 @@ namespace FdtXmler {
             node = new XElement(name);
         }
 
-        public bool TrySetMember(string setMemberBinder, object value)
+        public bool TrySetMember(string name, object value)
         {
             XAttribute setAttribute = null;
             if (node.HasAttributes)
-                setAttribute = node.Attributes().Where(e => e.Name.LocalName == setMemberBinder).FirstOrDefault();
+                setAttribute = node.Attributes().Where(e => e.Name.LocalName == name).FirstOrDefault();
 
             if (setAttribute != null)
             {
@@ -45,22 +44,22 @@ namespace FdtXmler {
             return false;
         }
 
-        public bool TryGetMember(string getMemberBinder, out object result)
+        public bool TryGetMember(string name, out object result)
         {
             XElement returnNode = null;
             XAttribute returnAttribute = null;
 
             if (node.HasElements)
             {
-                var hasElement = node.Elements().Where(e => e.Name.LocalName == getMemberBinder).Count();
-                if (hasElement > 0)
-                    returnNode = node.Elements().Where(e => e.Name.LocalName == getMemberBinder).First();
+                var elementCount = node.Elements().Where(e => e.Name.LocalName == name).Count();
+                if (elementCount > 0)
+                    returnNode = node.Elements().Where(e => e.Name.LocalName == name).First();
 
-                if (hasElement == 0)
-                    returnAttribute = node.Attributes().Where(e => e.Name.LocalName == getMemberBinder).FirstOrDefault();
+                if (elementCount == 0)
+                    returnAttribute = node.Attributes().Where(e => e.Name.LocalName == name).FirstOrDefault();
             }
             else if (node.HasAttributes)
-               returnAttribute = node.Attributes().Where(e => e.Name.LocalName == getMemberBinder).FirstOrDefault();
+               returnAttribute = node.Attributes().Where(e => e.Name.LocalName == name).FirstOrDefault();
 
             if (returnNode != null)
             {
@@ -78,12 +77,11 @@ namespace FdtXmler {
             return false;
         }
 
-        public bool TryInvokeMember(string invokeMemberBinder, object[] args, out object result)
+        public bool TryInvokeMember(string name, object[] args, out object result)
         {
-            Type CallerType = typeof(XElement);
             try
             {
-                result = CallerType.InvokeMember(invokeMemberBinder, BindingFlags.InvokeMethod | BindingFlags.Public | BindingFlags.Instance, null, node, args);
+                result = typeof(XElement).InvokeMember(name, BindingFlags.InvokeMethod | BindingFlags.Public | BindingFlags.Instance, null, node, args);
                 return true;
             }
             catch
@@ -93,7 +91,7 @@ namespace FdtXmler {
             }
         }
 
-        public bool TryGetIndex(string getIndexBinder, object[] indexes, out object result)
+        public bool TryGetIndex(string name, object[] indexes, out object result)
         {
             int requestedIndex = (int)indexes[0];
             XElement returnNode = null;
@@ -101,18 +99,18 @@ namespace FdtXmler {
 
             if (node.HasElements)
             {
-                var hasElement = node.Elements().Count();
+                var elementCount = node.Elements().Count();
 
-                if (hasElement > 0)
+                if (elementCount > 0)
                 {
                     returnNode = node.Elements().ElementAt(requestedIndex);
                 }
 
-                if (hasElement == 0)
+                if (elementCount == 0)
                 {
-                    var hasAttributes = node.Attributes().Count();
+                    var attributeCount = node.Attributes().Count();
 
-                    if (hasAttributes > requestedIndex)
+                    if (attributeCount > requestedIndex)
                     {
                         returnAttribute = node.Attributes().ElementAt(requestedIndex);
                     }
@@ -121,9 +119,9 @@ namespace FdtXmler {
             }
             else if (node.HasAttributes)
             {
-                var hasAttributes = node.Attributes().Count();
+                var attributeCount = node.Attributes().Count();
 
-                if (hasAttributes > requestedIndex)
+                if (attributeCount > requestedIndex)
                 {
                     returnAttribute = node.Attributes().ElementAt(requestedIndex);
                 }

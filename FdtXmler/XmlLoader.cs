@@ -22,7 +22,7 @@ namespace FdtXmler
         /// <summary>
         /// Xml Element Tree for next document
         /// </summary>
-        public XElement ElmentTree { get; set; }
+        public XElement ElementTree { get; set; }
 
         /// <summary>
         /// SchemaLocation
@@ -33,8 +33,7 @@ namespace FdtXmler
             set {
                    if ( _schemaLocation != value)
                    {
-                       _dynamicSchemaCollection = null;          // Start dynamic schema cache;
-                       _dynamicSchemaCollection = new System.Xml.Schema.XmlSchemaCollection();
+                       _dynamicSchemaCollection = new System.Xml.Schema.XmlSchemaCollection();          // Start dynamic schema cache;
                        _schemaLocation = value; 
                    }
                 }
@@ -61,7 +60,7 @@ namespace FdtXmler
         public override string ToString()
         {
             if (!XmlHasErrors)
-                return ElmentTree.ToString();
+                return ElementTree.ToString();
             else 
                 return XmlParseError;
         }
@@ -80,19 +79,15 @@ namespace FdtXmler
 
             _currentXmlDocument = filename;
 
-            FileStream fileStream1 = null;
-            StreamReader reader1 = null;
-            fileStream1 = new FileStream(_currentXmlDocument, FileMode.Open, FileAccess.Read);
-            reader1 = new StreamReader(fileStream1);
+            FileStream fileStream1 = new FileStream(_currentXmlDocument, FileMode.Open, FileAccess.Read);
+            StreamReader reader1 = new StreamReader(fileStream1);
             System.Xml.XmlTextReader xmlTextReader1 = new XmlTextReader(reader1);
 
             // First populate the schema cache
-            PopulateSchemCache(xmlTextReader1);
+            PopulateSchemaCache(xmlTextReader1);
 
-            FileStream fileStream = null;
-            fileStream = new FileStream(_currentXmlDocument, FileMode.Open, FileAccess.Read);
-            StreamReader reader = null;
-            reader = new StreamReader(fileStream);
+            FileStream fileStream = new FileStream(_currentXmlDocument, FileMode.Open, FileAccess.Read);
+            StreamReader reader = new StreamReader(fileStream);
             System.Xml.XmlTextReader xmlTextReader = new XmlTextReader(reader);
 
             ReadXml(xmlTextReader);
@@ -105,15 +100,13 @@ namespace FdtXmler
         /// <param name="Xml"></param>
         public void ValidateAndLoadFromXml(string Xml)
         {
-            StringReader stringReader = null;
-            stringReader = new StringReader(Xml);
+            StringReader stringReader = new StringReader(Xml);
             System.Xml.XmlTextReader xmlTextReader = new XmlTextReader(stringReader);
 
             _currentXmlDocument = Xml;      // setup for validation callback
 
-            PopulateSchemCache(xmlTextReader);
+            PopulateSchemaCache(xmlTextReader);
 
-            stringReader = null;
             stringReader = new StringReader(Xml);
             xmlTextReader = new XmlTextReader(stringReader);        // xmlTextReader for schema must disposed before re-using;
 
@@ -146,7 +139,7 @@ namespace FdtXmler
                 r.Read();
 
             if (!XmlHasErrors)
-                ElmentTree = XElement.Load(r);
+                ElementTree = XElement.Load(r);
 
             r.Close();
 
@@ -160,7 +153,7 @@ namespace FdtXmler
         /// global variables.
         /// </summary>
         /// <param name="textReader"></param>
-        private void PopulateSchemCache(XmlTextReader textReader)
+        private void PopulateSchemaCache(XmlTextReader textReader)
         {
             // Only the root element attributes are needed here, the document type is read in the second pass
             textReader.DtdProcessing = DtdProcessing.Ignore;

@@ -1,7 +1,5 @@
 namespace FdtXmler
 {
-    using System.Dynamic;
-
     public class FdtXmler    {
 
         DynamicXMLNode FDT;
@@ -24,7 +22,7 @@ namespace FdtXmler
             this.validationLoader.ValidateAndLoadFromFile(xmlFileName);
             if (validationLoader.XmlHasErrors == false)
             {
-                FDT = new DynamicXMLNode(validationLoader.ElmentTree);
+                FDT = new DynamicXMLNode(validationLoader.ElementTree);
             }
             return FDT;
         }
@@ -34,7 +32,7 @@ namespace FdtXmler
             this.validationLoader.ValidateAndLoadFromXml(xml);
             if (validationLoader.XmlHasErrors == false)
             {
-                FDT = new DynamicXMLNode(validationLoader.ElmentTree);
+                FDT = new DynamicXMLNode(validationLoader.ElementTree);
             }
             return FDT;
         }
