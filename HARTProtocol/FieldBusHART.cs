@@ -335,19 +335,19 @@ namespace FDTInterfaces
         /// <returns>proper handled flag</returns>
         private bool ValidateResponseXML(string document)
         {
-            if (!IsCommunicationError(document))
+            if (!IsFreeOfCommunicationError(document))
             {
                 return false;
             }
             return true;
         }
         /// <summary>
-        /// Is the content an error from field bus
+        /// Is the content free of an error from field bus
         /// </summary>
         /// <param name="document">the document with response</param>
         /// <returns>proper handled flag</returns>
         /// <remarks></remarks>
-        private bool IsCommunicationError(string document)
+        private bool IsFreeOfCommunicationError(string document)
         {
             bool contained = document.Contains("fdt:CommunicationError");
             if (!contained)

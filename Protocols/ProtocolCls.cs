@@ -150,9 +150,8 @@ namespace Protocols
         /// <param name="assemblyName">Assembly name -> HARTProtocol.dll</param>
         public bool LoadAssembly(string assemblyName) 
         {
-            string sAssembly = assemblyName;
             string fullPath=string.Empty;
-            if (CheckFileExists(sAssembly,out fullPath)==false)
+            if (CheckFileExists(assemblyName,out fullPath)==false)
             {
                 return false;
             }
@@ -161,9 +160,8 @@ namespace Protocols
             {
                 return false;
             }
-            Type[] types = null;        
             //Get all types within this assembly
-            types = assembly.GetTypes();
+            Type[] types = assembly.GetTypes();
             foreach (Type type in types) 
             {
                 //Check whether this  Interface is the  specified one
@@ -220,24 +218,15 @@ namespace Protocols
             
             if(bArrBusCat.Length==0)
                 return false;
-           int counter =0;
-            
-            bool bfound = false;
-              
             foreach(GenericCls.BusCategory Prot in bArrBusCat)
             {
-                counter = (int)Prot;
                 if( Prot == Buscat && Prot != GenericCls.BusCategory.bcUnknown)
 				{
-					bfound = true;
 					return true;
 				}
             }
-           
-            if(bfound == false)
-                return false;
 
-            return true;
+            return false;
         }
 
         /// <summary>
