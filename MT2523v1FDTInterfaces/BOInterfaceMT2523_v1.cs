@@ -120,7 +120,7 @@ namespace FDTInterfaces
         public bool bIsLocked;
         private DTMDataState DtmDataSt;
         public string strUUID;
-        private string langaugeID;
+        private string languageID;
         private XmlElement info;
         private BusCategory busCategory;
         private string deviceName;
@@ -159,7 +159,7 @@ namespace FDTInterfaces
         private DTMStorageState DtmStrgSt;
         private Dictionary<string, ResponseBuffer> commandResponseBuffer;
         public DataView mDataView;
-        private DispatcherTimer objPoolingTimer;
+        private DispatcherTimer objPollingTimer;
         private DispatcherTimer DisTimerCheckForResponse;
 
         private short progBarIncrementer = 0;
@@ -362,7 +362,7 @@ namespace FDTInterfaces
                 strUUID = info.GetAttribute("busCategory").ToUpper();
 
                 info = doc.SelectSingleNode("df:FDT/fdt:DtmDeviceType/fdt:SupportedLanguages/fdt:LanguageId", mngr) as XmlElement;
-                langaugeID = info.GetAttribute("languageId").ToUpper();
+                languageID = info.GetAttribute("languageId").ToUpper();
                 //Removed support for multiple  languages to ensure flexibility of DTM to extend this at later stage
                 //but added support for default language
 
@@ -400,7 +400,6 @@ namespace FDTInterfaces
                 string[] schema1 = { "FDTDataTypesSchema.xml", "FDTUserInformationSchema.xml" };
                 string strTemplateName = this.strXMLSchemaPath + "\\FDTUserInformationSchema.xml";
 
-                XmlSchemaCollection schemaCollection = new XmlSchemaCollection();
                 this.Validate(schema1, strTemplateName);
 
                 XmlDocument XmlLoad = new XmlDocument();
@@ -472,7 +471,6 @@ namespace FDTInterfaces
                     string[] schema = { "FDTDataTypesSchema.xml", "DTMProtocolsSchema.xml" };
                     string strTemplateName = "DtmProtocolsTemplate.xml";
 
-                    System.Xml.Schema.XmlSchemaCollection schemaCollection = new System.Xml.Schema.XmlSchemaCollection();
                     this.Validate(schema, strTemplateName);
 
                     XmlDocument doc = new XmlDocument();
@@ -544,7 +542,7 @@ namespace FDTInterfaces
 
                     string InvokeGUID = "3d2021b1-5ccb-45b6-a72e-d1032ea64327";
 
-                    bool status = communication.ConnectRequest((IFdtCommunicationEvents)CommEnvtsPtr, InvokeGUID, this.strUUID, strComCfgOutput);
+                    bool status = communication.ConnectRequest(CommEnvtsPtr, InvokeGUID, this.strUUID, strComCfgOutput);
 
                     //communication transport layer dialog implement the Fdt spec.
                     if (status)
@@ -757,14 +755,14 @@ namespace FDTInterfaces
             {
                 //Removed support for multiple  languages to ensure flexible to extend this at later stage
                 //but added support for default language
-                langaugeID = info.GetAttribute("languageId").ToUpper();
+                languageID = info.GetAttribute("languageId").ToUpper();
 
                 if (this.enumVar == DTMState.destroyed)
                 {
                     return false;
                 }
 
-                if (!(languageId == Convert.ToInt32(langaugeID)))
+                if (!(languageId == Convert.ToInt32(languageID)))
                 {
                     return false;
                 }
@@ -799,9 +797,7 @@ namespace FDTInterfaces
 
                 this.logService.LogMessage(LogLevel.Info, "IDtm.GetFunctions()", " In IDtm.GetFunctions()");
 
-                string strDevFunc = doc.InnerXml;
-
-                return strDevFunc;
+                return doc.InnerXml;
             }
             catch (Exception ex)
             {
@@ -1011,7 +1007,6 @@ namespace FDTInterfaces
             else
             {
                 string tempstrInformation = "";
-                string realString;
 
                 string strInformation = hkfunc.OnDTMBOGetInformation();
                 StreamReader sReader = new StreamReader(strInformation);
@@ -1021,8 +1016,7 @@ namespace FDTInterfaces
 
                 this.logService.LogMessage(LogLevel.Info, "IDtmInformation.GetInformation()", "In IDtmInformation.GetInformation()");
 
-                realString = tempstrInformation;
-                return realString;
+                return tempstrInformation;
 
             }
 
@@ -1041,9 +1035,7 @@ namespace FDTInterfaces
 
             this.logService.LogMessage(LogLevel.Info, "IDtmInformation.GetParameters()", "In IDtmInformation.GetParameters()");
 
-            string realString = tempstrParameter;
-
-            return realString;
+            return tempstrParameter;
 
 
         }
@@ -1180,7 +1172,6 @@ namespace FDTInterfaces
             string[] schema = { "DTMFunctionCallSchema.xml", "FDTApplicationIdSchema.xml", "FDTDataTypesSchema.xml", "FDTOperationPhaseSchema.xml","DTMFunctionsSchema.xml"};
             string strTemplateName = "DtmFunctionCallTemplate.xml";
 
-            XmlSchemaCollection schemaCollection = new XmlSchemaCollection();
             this.Validate(schema, strTemplateName);
 
             XmlDocument doc = new XmlDocument();
@@ -1351,7 +1342,7 @@ namespace FDTInterfaces
                 grplist.strfnLabel = l1.GetAttribute("label");
                 grplist.strfnHelp = l1.GetAttribute("help");
                 AddGroups(funclst, grplist);
-                bool myVar = funclst.Groups.TryGetValue(grplist.strfnName, out grplist);
+                funclst.Groups.TryGetValue(grplist.strfnName, out grplist);
                 ParseDefaultXML(grplist, l1);
             }
         }
@@ -1517,10 +1508,9 @@ namespace FDTInterfaces
         /// <param name="group"></param>
         public void CheckGrp(string group)
         {
-            bool lmyVar = false;
             Newfunclst = funclst;
             if (group != "")
-                lmyVar = Newfunclst.Groups.TryGetValue(group, out Newfunclst);
+                Newfunclst.Groups.TryGetValue(group, out Newfunclst);
         }
         public bool AddDevCmdParamAsXML(String xmlFile)
         {
@@ -1628,7 +1618,7 @@ namespace FDTInterfaces
             {
                 StopPollingTimers();
                 for (int i = 0; i < commandlist.Count; i++)
-                    SendRequestToDevice(Int32.Parse(commandlist[i].ToString()));
+                    SendRequestToDevice(commandlist[i]);
 
                 if (cmdDictionary.Count > 0)
                 {
@@ -1767,13 +1757,12 @@ namespace FDTInterfaces
         public void SendData(Dictionary<string, string> cmdDictionary)
         {
             string invokeid = string.Empty, request = string.Empty;
-            bool datexcharTransaction = false;
             if (cmdDictionary.Count > 0)
             {
                 invokeid = cmdDictionary.ElementAt(0).Key;
                 request = cmdDictionary[invokeid];
                 if (CommunicationPointer != null)
-                    datexcharTransaction = CommunicationPointer.TransactionRequest(invokeid, request);
+                    CommunicationPointer.TransactionRequest(invokeid, request);
             }
         }
         private void GetUserInputValue(List<DevCmd2Param> devCommandParamList, ref byte[] main, Int32 commandNumber)
@@ -2225,8 +2214,6 @@ namespace FDTInterfaces
                 return false;
             }
 
-            bool transactionSuccess = false;
-
             try
             {
                 for (int count = 0; count < commandlist.Count; count++)
@@ -2247,7 +2234,7 @@ namespace FDTInterfaces
 
                         if (m_ListIndexingCommand.Contains(commandlist[count].cmd.ToString()))
                         {
-                            transactionSuccess = CommunicationPointer.TransactionRequest(invokeid, strOutput);
+                            CommunicationPointer.TransactionRequest(invokeid, strOutput);
 
                             //  Just to make sure the requests in order
                             uploadRequest.Add(strOutput);
@@ -2256,7 +2243,7 @@ namespace FDTInterfaces
                             {
                                 invokeid = System.Guid.NewGuid().ToString();
                                 strOutput = ExchangeCmd(commandlist[initialIndex], false);
-                                transactionSuccess = CommunicationPointer.TransactionRequest(invokeid, strOutput);
+                                CommunicationPointer.TransactionRequest(invokeid, strOutput);
                                 uploadRequest.Add(strOutput);
                             }
                             else if (commandlist[count].cmd.ToString().Equals("168"))
@@ -2266,14 +2253,14 @@ namespace FDTInterfaces
                                     strOutput = ExchangeCmd(commandlist[initialIndex], false);
                                 else
                                     strOutput = ExchangeCmd(commandlist[transacIndex], false);
-                                transactionSuccess = CommunicationPointer.TransactionRequest(invokeid, strOutput);
+                                CommunicationPointer.TransactionRequest(invokeid, strOutput);
 
                                 uploadRequest.Add(strOutput);
                             }
                         }
                         else if (ct == 0)
                         {
-                            transactionSuccess = CommunicationPointer.TransactionRequest(invokeid, strOutput);
+                            CommunicationPointer.TransactionRequest(invokeid, strOutput);
                             ct++;
                         }
                         else
@@ -2400,10 +2387,9 @@ namespace FDTInterfaces
             this.AddChannel("CFGDATA");
         }
 
-        private void AddChannel(string CnhmlNm)
+        private void AddChannel(string channelName)
         {
-            chnlfdt.init(CnhmlNm);
-            object value = (object)CnhmlNm;
+            chnlfdt.init(channelName);
         }
 
         void IFdtEvents.OnChildParameterChanged(string systemTag)
@@ -2445,14 +2431,14 @@ namespace FDTInterfaces
             {
                 this.reqtyp = FDTInterfaces.BO.Generic.requesttype.connect;
                 OnResponseAvailable(reqtyp, invokeId, response);
-                /*Start Pooling timer to poll configured param depending on user input*/
+                /*Start Polling timer to poll configured param depending on user input*/
 
                 if (!response.Contains("communicationError=\"timeout\""))
                 {
-                    objPoolingTimer = new DispatcherTimer();
-                    objPoolingTimer.Interval = new TimeSpan(0, 0, 10);
-                    objPoolingTimer.Tick += new EventHandler(objDispatcherTimer_Tick);
-                    objPoolingTimer.Start();
+                    objPollingTimer = new DispatcherTimer();
+                    objPollingTimer.Interval = new TimeSpan(0, 0, 10);
+                    objPollingTimer.Tick += new EventHandler(objPollingTimer_Tick);
+                    objPollingTimer.Start();
                 }
                 this.logService.LogMessage(LogLevel.Info, "IFdtCommunicationEvents.OnConnectResponse()", response);
             }
@@ -2463,11 +2449,10 @@ namespace FDTInterfaces
         }
 
         /// <summary>
-        /// Timer for pooling command continiously to receive response after connect and to check lost of connection timings  
+        /// Timer for polling command continiously to receive response after connect and to check lost of connection timings  
         /// </summary>
-        void objDispatcherTimer_Tick(object sender, EventArgs e)
+        void objPollingTimer_Tick(object sender, EventArgs e)
         {
-            bool datexcharTransaction = false;
             try
             {
                 bool isLastCmd = true;
@@ -2494,7 +2479,7 @@ namespace FDTInterfaces
 
                     if (CommunicationPointer != null)
                     {
-                        datexcharTransaction = CommunicationPointer.TransactionRequest(invokeid, request);
+                        CommunicationPointer.TransactionRequest(invokeid, request);
                         DisTimerCheckForResponse = new DispatcherTimer();
                         DisTimerCheckForResponse.Interval = new TimeSpan(0, 0, 5);
                         DisTimerCheckForResponse.Tick += new EventHandler(DisTimerCheckForResponse_Tick);
@@ -2573,8 +2558,6 @@ namespace FDTInterfaces
             
             if (cmdDictionary.Count > 0)
             {
-                string invokeGUID = System.Guid.NewGuid().ToString();
-
                 if (prog < 100)
                     prog += progBarIncrementer;
 
@@ -2597,7 +2580,7 @@ namespace FDTInterfaces
             else
             {
                 prog = 0;
-                this.prog = this.progBarIncrementer = (short)0;
+                this.prog = this.progBarIncrementer = 0;
                 UpdateProgressBar(prog);
             }
 
@@ -2682,8 +2665,6 @@ namespace FDTInterfaces
 
                 communicationReference = node.Attributes["communicationReference"].Value; // Here Communicaton ID Stored
 
-                string strOutput = doc.InnerXml;
-
                 this.bConnected = true;
                 return true;
             }
@@ -2711,7 +2692,7 @@ namespace FDTInterfaces
                 XmlNode node = nl.Item(0);
                 node.Attributes["communicationReference"].Value = this.communicationReference; // Here Communicaton ID Stored
                 string strOutput = XmlLoad.InnerXml; 
-                bool transactionAgain = CommunicationPointer.TransactionRequest(invokeid, strOutput);
+                CommunicationPointer.TransactionRequest(invokeid, strOutput);
 
                 
             }
@@ -2819,8 +2800,8 @@ namespace FDTInterfaces
 
         public void StopPollingTimers()
         {
-            if (objPoolingTimer != null)
-                objPoolingTimer.Stop();
+            if (objPollingTimer != null)
+                objPollingTimer.Stop();
 
             if (DisTimerCheckForResponse != null)
                 DisTimerCheckForResponse.Stop();
@@ -2828,8 +2809,8 @@ namespace FDTInterfaces
 
         public void StartPollingTimers()
         {
-            if (objPoolingTimer != null)
-                objPoolingTimer.Start();
+            if (objPollingTimer != null)
+                objPollingTimer.Start();
         }
 
         private bool DownloadAllToDevice(List<Int32> commandlist)
@@ -2840,7 +2821,7 @@ namespace FDTInterfaces
                 int cmdLen = commandlist.Count;
                 for (int i = 0; i < cmdLen; i++)
                 {
-                    SendRequestToDevice(Int32.Parse(commandlist[i].ToString()));
+                    SendRequestToDevice(commandlist[i]);
                 }
                 if (cmdDictionary.Count > 0)
                 {
@@ -2966,8 +2947,6 @@ namespace FDTInterfaces
                 return false;
             }
 
-            bool transactionSuccess = false;
-
             try
             {
                 short prog = 5;
@@ -2981,7 +2960,7 @@ namespace FDTInterfaces
 
                         if (count == 0)
                         {
-                            transactionSuccess = CommunicationPointer.TransactionRequest(invokeId, parameterPath);
+                            CommunicationPointer.TransactionRequest(invokeId, parameterPath);
                             count++;
                         }
                         else
@@ -3086,9 +3065,7 @@ namespace FDTInterfaces
 
                 for (int i = 0; i < hexString.Length; i += 2)
                 {
-                    String hs = string.Empty;
-
-                    hs = hexString.Substring(i, 2);
+                    String hs = hexString.Substring(i, 2);
                     uint decval = System.Convert.ToUInt32(hs, 16);
                     char character = System.Convert.ToChar(decval);
                     ascii += character;
@@ -3237,30 +3214,28 @@ namespace FDTInterfaces
         }
 
         #endregion
-
-        #region To Be Sorted
         private void ExtractData(string commandNumber, string communicationdata)
         {
             Dictionary<string, string> keyDictionary;
             DevCmd devCommand;
             DevCommands devCommands;
             IEnumerable<DevCmd2Param> indPosition;
-            bool flag;
+            bool isIndexed;
             keyDictionary = new Dictionary<string, string>();
             List<DevCmd2Param> listCommandPosition = new List<DevCmd2Param>();
             int nCommandNumber = Int32.Parse(commandNumber);
-            flag = false;
+            isIndexed = false;
             int indexCommand = 0;
             devCommands = genFDTDTMDevParams.DevCommandsList[0];
             if (this.IsIndexingApplied(commandNumber))
             {
-                flag = true;
+                isIndexed = true;
                 indexCommand = this.GetIndex(communicationdata);
                 devCommand = devCommands.DevCmdList.Find(x => (x.cmd.Equals(nCommandNumber) && x.index == indexCommand));
             }
             else
             {
-                flag = false;
+                isIndexed = false;
                 devCommand = devCommands.DevCmdList.Find(x => x.cmd.Equals(nCommandNumber));
             }
             foreach (ParamsRead paramRead in devCommand.ParamsReadList)
@@ -3295,7 +3270,7 @@ namespace FDTInterfaces
                     case "DataByte2":
                     case "DataByte3":
                     case "DataInt":
-                        devParam.value = ((uint)UInt32.Parse(strData, System.Globalization.NumberStyles.HexNumber)).ToString();
+                        devParam.value = UInt32.Parse(strData, System.Globalization.NumberStyles.HexNumber).ToString();
                         break;
 
                     case "DataByte1MaskF8":
@@ -3303,7 +3278,7 @@ namespace FDTInterfaces
                         break;
 
                     case "DataEnum1":
-                        devParam.value = DecodeEnum(devParam.name, ((uint)UInt32.Parse(strData, System.Globalization.NumberStyles.HexNumber)).ToString());
+                        devParam.value = DecodeEnum(devParam.name, UInt32.Parse(strData, System.Globalization.NumberStyles.HexNumber).ToString());
                         break;
 
                     case "DataReal":
@@ -3376,11 +3351,9 @@ namespace FDTInterfaces
                 for (int i = 0; i < this.mlist.Count(); i++)
                 {
 
-                    Object varOutput = 0;
-
                     GenericBO.IGenPO genPO = (GenericBO.IGenPO)GetDtmGenPO(i);
 
-                    if (flag == true)
+                    if (isIndexed == true)
                     {
                         genPO.UpdateUI(nCommandNumber, indexCommand);
                     }
@@ -3395,13 +3368,13 @@ namespace FDTInterfaces
             
         }
 
-        private void SetValueForIncludeParam(string paramaName, string paramValue)
+        private void SetValueForIncludeParam(string paramName, string paramValue)
         {
             RequestGroups requestGroup;
             requestGroup = userInterfaceParams.RequestGroupList[0];
             foreach (var requestGr in requestGroup.RequestGroupList)
             {
-                var includesParams = requestGr.IncludedParamList.Where(includeparam => includeparam.name.Equals(paramaName)).ToList();
+                var includesParams = requestGr.IncludedParamList.Where(includeparam => includeparam.name.Equals(paramName)).ToList();
                 includesParams.ForEach(p => p.value = paramValue);
             }
         }
@@ -3430,7 +3403,6 @@ namespace FDTInterfaces
 
         private string UnPackAsciiData(int packsize, int unpacksize, string data)
         {
-            string returned;
             byte[] dataArr = StringToByteArray(data);
             byte[] unpackedArr = new byte[unpacksize];
 
@@ -3476,8 +3448,7 @@ namespace FDTInterfaces
                 unpackIndex++;
             }
 
-            returned = System.Text.Encoding.ASCII.GetString(unpackedArr);
-            return returned;
+            return System.Text.Encoding.ASCII.GetString(unpackedArr);
         }
 
         public static byte[] StringToByteArray(string hex)
@@ -3487,8 +3458,6 @@ namespace FDTInterfaces
                              .Select(x => Convert.ToByte(hex.Substring(x, 2), 16))
                              .ToArray();
         }
-
-        #endregion
 
         private void ExtractToolTipInformation()
         {
@@ -3504,16 +3473,14 @@ namespace FDTInterfaces
                     {
                         foreach (DevCmd2Param lDevCmd2Param in lParamsRead.DevCmd2ParamList)
                         {
-                            var lTemp = lDevCmd2Param;
-                            listStrings.Add(lTemp.nm);
+                            listStrings.Add(lDevCmd2Param.nm);
                         }
                     }
                     foreach (ParamsWrite lParamsWrite in lDevCmd.ParamsWriteList)
                     {
                         foreach (DevCmd2Param lDevCmd2Param in lParamsWrite.DevCmd2ParamList)
                         {
-                            var lTemp = lDevCmd2Param;
-                            listStrings.Add(lTemp.nm);
+                            listStrings.Add(lDevCmd2Param.nm);
                         }
                     }
                 }
