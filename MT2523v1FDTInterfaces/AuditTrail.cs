@@ -1,5 +1,4 @@
 using System;
-using System.Xml.Schema;
 using Jigfdt.Fdt100;
 
 namespace FDTInterfaces
@@ -14,13 +13,13 @@ namespace FDTInterfaces
 
         int nTransactionStarted = 0;
         private bool bEnabled = false;
-        IDtmAuditTrailEvents iadtrl = null;
+        IDtmAuditTrailEvents auditTrailEvents = null;
         public Boolean AuditTrailDisable()
         {
             if (!bEnabled)
                 return false;
             bEnabled = false;
-            iadtrl = null;
+            auditTrailEvents = null;
             return true;
 
         }
@@ -28,8 +27,8 @@ namespace FDTInterfaces
 
         public Boolean AuditTrailEnable()
         {
-            iadtrl = (IDtmAuditTrailEvents)boobj.FdtContainer;
-            if (iadtrl == null)
+            auditTrailEvents = (IDtmAuditTrailEvents)boobj.FdtContainer;
+            if (auditTrailEvents == null)
                 return false;
             bEnabled = true;
             return true;
@@ -41,7 +40,7 @@ namespace FDTInterfaces
                 return false;
             if (nTransactionStarted == 0)
             {
-                bool bRet = iadtrl.OnStartTransaction(boobj.strSystemTag);
+                bool bRet = auditTrailEvents.OnStartTransaction(boobj.strSystemTag);
                 if (bRet)
                 {
                     nTransactionStarted += 1;
@@ -55,7 +54,7 @@ namespace FDTInterfaces
             {
                 return false;
             }
-            bool bRet = iadtrl.OnEndTransaction(boobj.strSystemTag);
+            bool bRet = auditTrailEvents.OnEndTransaction(boobj.strSystemTag);
             if (bRet)
             {
                 nTransactionStarted -= 1;
@@ -69,8 +68,6 @@ namespace FDTInterfaces
 
             if (nTransactionStarted == 0)
                 return false;
-
-            XmlSchemaSet xmlSchemaSet = new XmlSchemaSet();
 
             return true;
         }
