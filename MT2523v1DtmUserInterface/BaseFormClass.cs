@@ -19,8 +19,6 @@ namespace DtmUserInterface
     {
         #region Properties
 
-        #region Protected Methods
-
         /// <summary>
         /// This Property gets the Timer.
         /// </summary>
@@ -87,8 +85,6 @@ namespace DtmUserInterface
                 return this.devCommandList;
             }
         }
-
-        #endregion
 
         #endregion
 
@@ -236,7 +232,7 @@ namespace DtmUserInterface
         
         #endregion
 
-        #region Protected Members
+        #region Methods
 
         /// <summary>
         /// Function that Start Timer.
@@ -690,7 +686,7 @@ namespace DtmUserInterface
 
 
 
-        #region Essential for DtmImage Color Changing
+        #region Images of edited values
 
         /// <summary>
         /// Function which updates the Picture Box with Picture Box objects
@@ -717,7 +713,7 @@ namespace DtmUserInterface
         /// <param name="userInputValue">
         /// Holds User Input Values.
         /// </param>
-        public void ModifyImageForPicuterBox(TextBox tb, string userInputValue)
+        public void ModifyImageForPictureBox(TextBox tb, string userInputValue)
         {
             ((TextBoxTagClass)tb.Tag).CurrentValue = userInputValue;
 
@@ -759,7 +755,7 @@ namespace DtmUserInterface
         /// <param name="userInputValue">
         /// Object of DateTimePicker.
         /// </param>
-        public void ModifyImageForPicuterBox(DateTimePicker dateTime, string userInputValue)
+        public void ModifyImageForPictureBox(DateTimePicker dateTime, string userInputValue)
         {
             ((TextBoxTagClass)dateTime.Tag).CurrentValue = userInputValue;
 
@@ -799,7 +795,7 @@ namespace DtmUserInterface
         /// <param name="userInputValue">
         /// used to get User Input Value.
         /// </param>
-        public void ModifyImageForPicuterBox(ComboBox comboBox, string userInputValue)
+        public void ModifyImageForPictureBox(ComboBox comboBox, string userInputValue)
         {
             userInputValue = comboBox.SelectedIndex.ToString();
             ((TextBoxTagClass)comboBox.Tag).CurrentValue = userInputValue;
@@ -839,7 +835,7 @@ namespace DtmUserInterface
         /// <param name="userInputValue">
         /// used to get User Input Value.
         /// </param>
-        public void ModifyImageForPicuterBox(NumericUpDown numericUpDown, string userInputValue)
+        public void ModifyImageForPictureBox(NumericUpDown numericUpDown, string userInputValue)
         {
             
             Image userValidPicture;
@@ -1006,7 +1002,7 @@ namespace DtmUserInterface
         }
 
 
-        #region Essential for Attack Of ColorBlindness
+        #region Tag, command list and picture box of the other controls
 
        
         /// <summary>
@@ -1250,10 +1246,10 @@ namespace DtmUserInterface
         /// <param name="tt">
         /// ToolTip Object.
         /// </param>
-        /// <param name="deafultValue">
+        /// <param name="defaultValue">
         /// Default Value To be set.
         /// </param>
-        public void UpdateTagAndCommandListNumericUpDownControlWithDefaultValue(IncludedParam param, NumericUpDown cbObject, PictureBox pb, ToolTip tt, string deafultValue)
+        public void UpdateTagAndCommandListNumericUpDownControlWithDefaultValue(IncludedParam param, NumericUpDown cbObject, PictureBox pb, ToolTip tt, string defaultValue)
         {
             try
             {
@@ -1295,8 +1291,8 @@ namespace DtmUserInterface
 
                     if (param.value == null || param.value == "")
                     {
-                        cbObject.Text = deafultValue;
-                        ((TextBoxTagClass)cbObject.Tag).PreviousUserInput = deafultValue;
+                        cbObject.Text = defaultValue;
+                        ((TextBoxTagClass)cbObject.Tag).PreviousUserInput = defaultValue;
                     }
                     else
                     {
@@ -1314,8 +1310,8 @@ namespace DtmUserInterface
                     }
                     else if (param.value == null || param.value == "")
                     {
-                        cbObject.Text = deafultValue;
-                        ((TextBoxTagClass)cbObject.Tag).PreviousUserInput = deafultValue;
+                        cbObject.Text = defaultValue;
+                        ((TextBoxTagClass)cbObject.Tag).PreviousUserInput = defaultValue;
                     }
                     else
                     {
@@ -1331,7 +1327,7 @@ namespace DtmUserInterface
 
         #endregion
 
-        #region Essential for Attack of Poor Coding 
+        #region Control value helpers
 
        
         /// <summary>
@@ -1347,7 +1343,7 @@ namespace DtmUserInterface
         {
             if (valueInputstring == null)
             {
-                ((TextBoxTagClass)dateTimeObject.Tag).PreviousUserInput = DateTime.Today.ToString(this.strDateTimeFormat.ToString());
+                ((TextBoxTagClass)dateTimeObject.Tag).PreviousUserInput = DateTime.Today.ToString(this.strDateTimeFormat);
                 dateTimeObject.Value = DateTime.Today;
             }
             else
@@ -1406,7 +1402,7 @@ namespace DtmUserInterface
         {
             if ((TextBoxTagClass)dateTime.Tag != null)
             {                
-                ((TextBoxTagClass)dateTime.Tag).PreviousUserInput = dateTime.Value.ToString(this.strDateTimeFormat.ToString());  
+                ((TextBoxTagClass)dateTime.Tag).PreviousUserInput = dateTime.Value.ToString(this.strDateTimeFormat);  
                 ((TextBoxTagClass)dateTime.Tag).CurrentValue = string.Empty;
                 ((TextBoxTagClass)dateTime.Tag).Edited = false;
             }

@@ -428,8 +428,7 @@ namespace DtmUserInterface
                 {
                     genBOObject.Detach(activexid);
 
-                    IFdtContainer icon = null;
-                    icon = (IFdtContainer)objcontainer;
+                    IFdtContainer icon = (IFdtContainer)objcontainer;
 
                     IDtmEvents op = (IDtmEvents)icon;
                     if (op != null)
@@ -626,8 +625,6 @@ namespace DtmUserInterface
 
             try
             {
-                appCmdInfo = new List<ApplicationCommandInformation>();
-
                 appCmdInfo = this.applicationListForWritingToDevice.FindAll( delegate(ApplicationCommandInformation x){ return x.WriteDevCommand.Equals(commandNumber); });
 
               
@@ -757,9 +754,7 @@ namespace DtmUserInterface
         /// </summary>
         public TreeNode GetParentTreeNode(string formName)
         {
-            TreeNode tnSelectedNode = null;
-
-            return tnSelectedNode;
+            return null;
         }
 
         /// <summary>
@@ -808,8 +803,7 @@ namespace DtmUserInterface
                 {
                     genBOObject.Detach(activexid);
 
-                    IFdtContainer icon = null;
-                    icon = (IFdtContainer)objcontainer;
+                    IFdtContainer icon = (IFdtContainer)objcontainer;
 
                     IDtmEvents op = (IDtmEvents)icon;
                     if (op != null)
@@ -957,10 +951,6 @@ namespace DtmUserInterface
                             }
                     }
                 }
-                else
-                {
-                    string formName = navigationTreeView.SelectedNode.Text;
-                }
             }
 
         }
@@ -986,9 +976,7 @@ namespace DtmUserInterface
 
         public List<ApplicationInformation> CommandIndexDependentFormList(int commandNumber, int index)
         {
-            List<ApplicationInformation> tempAppList = new List<ApplicationInformation>();
-
-            tempAppList = this.applicationList.FindAll(delegate(ApplicationInformation x)
+            List<ApplicationInformation> tempAppList = this.applicationList.FindAll(delegate(ApplicationInformation x)
             {
                 return x.DevCommand.cmd.Equals(commandNumber) && x.DevCommand.index.Equals(index);
             });
@@ -998,9 +986,7 @@ namespace DtmUserInterface
 
         public List<ApplicationInformation> CommandDependentFormList(int commandNumber)
         {
-            List<ApplicationInformation> tempAppList = new List<ApplicationInformation>();
-
-            tempAppList = this.applicationList.FindAll(delegate(ApplicationInformation x) { return x.DevCommand.cmd.Equals(commandNumber); });
+            List<ApplicationInformation> tempAppList = this.applicationList.FindAll(delegate(ApplicationInformation x) { return x.DevCommand.cmd.Equals(commandNumber); });
 
             return tempAppList;
         }
@@ -1090,10 +1076,6 @@ namespace DtmUserInterface
 
                     }
                 }
-                else
-                {
-                    string formName = navigationTreeView.SelectedNode.Text;
-                }
                 //Enable ApplicationArea_Scrollbar for SetPoint_Function to see the entire screen
                 SetAutoScrollMinSize();
             }
@@ -1129,9 +1111,9 @@ namespace DtmUserInterface
             }
         }
 
-        public void AddCommandListRecursively(TreeNode parrentNode, ref List<int> commandList)
+        public void AddCommandListRecursively(TreeNode parentNode, ref List<int> commandList)
         {
-            foreach (TreeNode childNode in parrentNode.Nodes)
+            foreach (TreeNode childNode in parentNode.Nodes)
             {
                 CallTheUpdateUIModule(childNode, ref commandList);
 
@@ -1141,8 +1123,6 @@ namespace DtmUserInterface
 
         public void UpdateCommandListForChilds(ref List<int> commandList, BaseFormClass obj)
         {
-            int Size = obj.CommandList.Count;
-
             foreach (int command in obj.CommandList)
             {
                 if (!commandList.Contains(command))
@@ -1324,9 +1304,9 @@ namespace DtmUserInterface
             }
         }
 
-        public void AddWriteCommandListRecursively(TreeNode parrentNode, ref List<int> commandList)
+        public void AddWriteCommandListRecursively(TreeNode parentNode, ref List<int> commandList)
         {
-            foreach (TreeNode childNode in parrentNode.Nodes)
+            foreach (TreeNode childNode in parentNode.Nodes)
             {
                 CallTheUpdateWriteCommandListModule(childNode, ref commandList);
 
@@ -1372,8 +1352,6 @@ namespace DtmUserInterface
 
         public void UpdateWriteCommandListForChilds(ref List<int> commandList, BaseFormClass obj)
         {
-            int Size = obj.CommandList.Count;
-
             foreach (int command in obj.WriteCommandList)
             {
                 if (!commandList.Contains(command))

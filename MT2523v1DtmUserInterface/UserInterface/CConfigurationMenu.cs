@@ -166,7 +166,7 @@ namespace DtmUserInterface.UserInterface
         private void ComboBox_SelectionChangeCommitted(object sender, EventArgs e)
         {
             ComboBox comboBox = (ComboBox)sender;
-            ModifyImageForPicuterBox(comboBox, comboBox.Text);
+            ModifyImageForPictureBox(comboBox, comboBox.Text);
         }
 
         public void LoadDefaultConfiguration()
