@@ -552,9 +552,7 @@ namespace DtmUserInterface.UserInterface
 
         public List<DevCmd> GetDevCommandList(string selectedNodeName)
         {
-            List<DevCmd> commandList = new List<DevCmd>();
-            commandList = DevCommandList;
-            return commandList;
+            return DevCommandList;
         }
 
         public void UpdateChildFormAfterGettingDataFromDevice(ref UserInterfaceParameters userInterfaceParams)

@@ -4,9 +4,9 @@ using FdtXmler.Communication;
 
 namespace DtmUserInterface
 {
-    // ''' <summary>
-    // ''' Class is used to hold the application name and DevCmd information
-    // ''' </summary>
+    /// <summary>
+    /// Class is used to hold the application name and DevCmd information
+    /// </summary>
     public class ApplicationInformation
     {
         string strApplication;
