@@ -63,7 +63,7 @@ namespace CallBacks
         /// </summary>
         /// <returns></returns>
         /// <remarks></remarks>
-        public XmlDocument Create_EmtpyFunctionXml()
+        public XmlDocument Create_EmptyFunctionXml()
         {
 
             XmlDocument FunctionsXmlDoc = null;
@@ -145,7 +145,7 @@ namespace CallBacks
 
                 TargetXmlDocument.LoadXml(SourceXmlDocument.OuterXml);
             }
-            catch (XmlException ex)
+            catch (XmlException)
             {
                 return false;
             }
@@ -307,7 +307,6 @@ namespace CallBacks
         /// <remarks></remarks>
         public void Init_SchemaCache(string SchemaPath)
         {
-            XmlDocument XmlDocSchema = new XmlDocument();
         }
 
         /// <summary>
@@ -365,7 +364,7 @@ namespace CallBacks
                         XmlElement selectionItem = objSelectionListOutput.CreateElement("DtmItemSelection");
                         selectionItem.SetAttribute("id", "x-schema:FDTDataTypesSchema.xml", xmlItem.Attributes[0].Value);
                         XmlNode itemToAppend = selectionListRootElement.OwnerDocument.ImportNode(selectionItem, true);
-                        selectionListRootElement.AppendChild((XmlElement)itemToAppend);
+                        selectionListRootElement.AppendChild(itemToAppend);
 
                     }
 

@@ -84,7 +84,7 @@ namespace MT2523v1Dtm.Tests
             XmlDOMHelper.Create_FunctionStatus_XmlElement(false, true, false, ref document, ref status);
             Assert.Equal("<Status checked=\"0\" enabled=\"1\" hidden=\"1\" separator=\"0\" toggle=\"0\" />", status.OuterXml);
 
-            XmlDocument functions = new XmlDOMHelper().Create_EmtpyFunctionXml();
+            XmlDocument functions = new XmlDOMHelper().Create_EmptyFunctionXml();
             XmlElement functionsElement = (XmlElement)functions.GetElementsByTagName("Functions")[0];
             Assert.Equal("x-schema:DTMFunctionsSchema.xml", functions.DocumentElement.GetAttribute("xmlns"));
             Assert.Equal("-", functionsElement.GetAttribute("name", "x-schema:FDTDataTypesSchema.xml"));
