@@ -492,7 +492,7 @@ namespace FDTInterfaces
                         switch (strsupprotID)
                         {
                             case "13"://Phony with HART UUID
-                            case "036D1498-387B-11D4-86E1-00E0987270B9":
+                            case UUIDHart:
                                 this.bArrBusCat[this.nsupportedProt] = FDTInterfaces.BO.Generic.BusCategory.bcHart;
                                 this.nsupportedProt++;
                                 break;
