@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Win32;
 using System.Reflection;
 using System.IO;
 namespace CallBacks
@@ -113,11 +112,9 @@ namespace CallBacks
 
 
         public string GetRegistryPath() {
-            string strregistrypath = null;
-            string InstationPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\DEVICE_CONFIG\DeviceConfig.xml";
-            strregistrypath = InstationPath;
+            string InstallationPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\DEVICE_CONFIG\DeviceConfig.xml";
 
-            return strregistrypath;
+            return InstallationPath;
         }
 
         public string OnDTMBOVendorName()
@@ -219,9 +216,8 @@ namespace CallBacks
 
         public string ReadRegistry()
         {
-            RegistryKey RootKey = Registry.LocalMachine;
-            string InstationPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\DEVICE_CONFIG\DeviceConfig.xml";
-            DeviceDtmConfigFile = InstationPath;
+            string InstallationPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\DEVICE_CONFIG\DeviceConfig.xml";
+            DeviceDtmConfigFile = InstallationPath;
 
             if (dataReaderDTMCOnfig == null)
             {
@@ -235,8 +231,8 @@ namespace CallBacks
         public string ReadTemplatePath()
         {
             
-            string InstationPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\DEVICE_CONFIG\DeviceConfig.xml";
-            DeviceDtmConfigFile = InstationPath;
+            string InstallationPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\DEVICE_CONFIG\DeviceConfig.xml";
+            DeviceDtmConfigFile = InstallationPath;
 
             if (dataReaderDTMCOnfig == null)
             {
@@ -250,8 +246,8 @@ namespace CallBacks
 
         public string GetFdtDtmImagePath()
         {
-            string InstationPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\DEVICE_CONFIG\DeviceConfig.xml";
-            DeviceDtmConfigFile = InstationPath;
+            string InstallationPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\DEVICE_CONFIG\DeviceConfig.xml";
+            DeviceDtmConfigFile = InstallationPath;
 
             if (dataReaderDTMCOnfig == null)
             {
@@ -275,8 +271,8 @@ namespace CallBacks
 
         public string GetFdtDtmLanguageStringsPath()
         {
-            string InstationPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\DEVICE_CONFIG\DeviceConfig.xml";
-            DeviceDtmConfigFile = InstationPath;
+            string InstallationPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\DEVICE_CONFIG\DeviceConfig.xml";
+            DeviceDtmConfigFile = InstallationPath;
 
             if (dataReaderDTMCOnfig == null)
             {
@@ -290,8 +286,8 @@ namespace CallBacks
 
         public string GetLoggerPath()
         {
-            string InstationPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\DEVICE_CONFIG\DeviceConfig.xml";
-            DeviceDtmConfigFile = InstationPath;
+            string InstallationPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\DEVICE_CONFIG\DeviceConfig.xml";
+            DeviceDtmConfigFile = InstallationPath;
 
             if (dataReaderDTMCOnfig == null)
             {

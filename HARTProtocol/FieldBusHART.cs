@@ -167,7 +167,7 @@ namespace FDTInterfaces
             return true;
         }
         /// <summary>
-        /// Method which starts communication by proper handshake with fdt cloud registry system
+        /// Method which starts communication by proper handshake with the frame's communication channel
         /// </summary>
         /// <param name="slvaddr">slave address of the requested device</param>
         /// <param name="tag">tag to identify the device to be connected</param>
@@ -201,7 +201,7 @@ namespace FDTInterfaces
             return true;
         }
         /// <summary>
-        /// Handles the ConnectResponse from fdt registry system towards connect request
+        /// Handles the ConnectResponse from the frame's communication channel towards connect request
         /// </summary>
         /// <param name="document">document retrurns with proper content</param>
         /// <param name="commid"> if any Error from Communication, commid stores the nature of error</param>
