@@ -428,12 +428,12 @@ namespace DtmUserInterface
                 {
                     genBOObject.Detach(activexid);
 
-                    IFdtContainer icon = (IFdtContainer)objcontainer;
+                    IFdtContainer container = (IFdtContainer)objcontainer;
 
-                    IDtmEvents op = (IDtmEvents)icon;
-                    if (op != null)
+                    IDtmEvents dtmEvents = (IDtmEvents)container;
+                    if (dtmEvents != null)
                     {
-                        op.OnApplicationClosed(strInvokeId);
+                        dtmEvents.OnApplicationClosed(strInvokeId);
 
                     }
                     logService.LogMessage(LogLevel.Info, "DtmMain.PrepareToRelease()", "DTM to be released");
@@ -803,12 +803,12 @@ namespace DtmUserInterface
                 {
                     genBOObject.Detach(activexid);
 
-                    IFdtContainer icon = (IFdtContainer)objcontainer;
+                    IFdtContainer container = (IFdtContainer)objcontainer;
 
-                    IDtmEvents op = (IDtmEvents)icon;
-                    if (op != null)
+                    IDtmEvents dtmEvents = (IDtmEvents)container;
+                    if (dtmEvents != null)
                     {
-                        op.OnApplicationClosed(strInvokeId);
+                        dtmEvents.OnApplicationClosed(strInvokeId);
                     }
                     this.logService.LogMessage(LogLevel.Info, "DtmMain.CloseActiveXControlRequest()", "Closing ActiveX control");
 

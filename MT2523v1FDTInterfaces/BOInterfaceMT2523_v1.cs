@@ -107,7 +107,7 @@ namespace FDTInterfaces
         private DataSetManager DtSet;
         public string strSystemTag;
         public string strXMLSchemaPath;
-        public DTMState enumVar;
+        public DTMState dtmState;
         public IFdtContainer FdtContainer;
         public IDtmEvents DtmEvents;
         public string strcomid;
@@ -195,7 +195,7 @@ namespace FDTInterfaces
                 DtSet = new DataSetManager();
                 actvx = this;
                 bIsLocked = false;
-                enumVar = DTMState.up;
+                dtmState = DTMState.up;
 
                 Prt = new Protocols.ProtocolCls();
 
@@ -268,7 +268,7 @@ namespace FDTInterfaces
         {
             try
             {
-                if (this.enumVar != DTMState.newcreated && this.enumVar != DTMState.existingcreated)
+                if (this.dtmState != DTMState.newcreated && this.dtmState != DTMState.existingcreated)
                     return false;
 
                 this.strSystemTag = systemTag;
@@ -276,14 +276,14 @@ namespace FDTInterfaces
                 this.DtmEvents = (IDtmEvents)container;
                 this.strXMLSchemaPath = this.FdtContainer.GetXmlSchemaPath();
 
-                switch (this.enumVar)
+                switch (this.dtmState)
                 {
                     case DTMState.newcreated:
-                        this.enumVar = DTMState.newenabled;
+                        this.dtmState = DTMState.newenabled;
                         break;
 
                     case DTMState.existingcreated:
-                        this.enumVar = DTMState.running;
+                        this.dtmState = DTMState.running;
                         break;
                 }
 
@@ -301,10 +301,10 @@ namespace FDTInterfaces
         {
             try
             {
-                if (this.enumVar != DTMState.destroyed && this.enumVar != DTMState.configured && this.enumVar != DTMState.newenabled)
+                if (this.dtmState != DTMState.destroyed && this.dtmState != DTMState.configured && this.dtmState != DTMState.newenabled)
                     return false;
 
-                this.enumVar = DTMState.zombie;
+                this.dtmState = DTMState.zombie;
 
                 DtmDataSt = DTMDataState.DTMzombie;
 
@@ -338,7 +338,7 @@ namespace FDTInterfaces
         {
             try
             {
-                if (!(this.enumVar == DTMState.newenabled))
+                if (!(this.dtmState == DTMState.newenabled))
                     return false;
 
                 string[] schema1 = { "DTMInitSchema.xml", "DTMInformationSchema.xml", "FDTDataTypesSchema.xml" };
@@ -377,7 +377,7 @@ namespace FDTInterfaces
 
                 this.makeChannel();
                 
-                this.enumVar = DTMState.running;
+                this.dtmState = DTMState.running;
                 this.DtmDataSt = DTMDataState.DTMdefault;
                 this.logService.LogMessage(LogLevel.Info, "IDtm.InitNew()", "In IDtm.InitNew");
 
@@ -394,7 +394,7 @@ namespace FDTInterfaces
         {
             try
             {
-                if (!(this.enumVar == DTMState.running))
+                if (!(this.dtmState == DTMState.running))
                     return false;
 
                 string[] schema1 = { "FDTDataTypesSchema.xml", "FDTUserInformationSchema.xml" };
@@ -439,7 +439,7 @@ namespace FDTInterfaces
                 this.strOemService = info.GetAttribute("oemService");
                 this.strAdministrator = info.GetAttribute("administrator");
 
-                this.enumVar = DTMState.configured;
+                this.dtmState = DTMState.configured;
                 this.logService.LogMessage(LogLevel.Info, "IDtm.Config()", "In IDtm.Config");
 
                 return true;
@@ -508,26 +508,26 @@ namespace FDTInterfaces
                         return false;
                     }
 
-                    bool bVar = false;
+                    bool busCategoryFound = false;
                     foreach (BusCategory bc in this.bArrBusCat)
                     {
 
                         int nbc = (int)bc;
                         if (this.bArrBusCat[nbc] == busCategory)
                         {
-                            bVar = true;
+                            busCategoryFound = true;
                             break;
                         }
 
                     }
 
-                    if (bVar == false)
+                    if (busCategoryFound == false)
                     {
                         return false;
                     }
                 }
 
-                this.enumVar = DTMState.communicationset;
+                this.dtmState = DTMState.communicationset;
                 CommunicationPointer = communication;
 
                 this.DevCmdState = DeviceCmdDTMState.offline;
@@ -589,12 +589,12 @@ namespace FDTInterfaces
 
             try
             {
-                if (this.enumVar == DTMState.online || this.enumVar == DTMState.communicationset)
+                if (this.dtmState == DTMState.online || this.dtmState == DTMState.communicationset)
                 {
                     if (this.bIsOnlneDownldOn || this.bIsOnlneUpldOn)
                         return false;
 
-                    this.enumVar = DTMState.goingoffline;
+                    this.dtmState = DTMState.goingoffline;
 
                     switch (this.DevCmdState)
                     {
@@ -650,20 +650,20 @@ namespace FDTInterfaces
             {
                 this.logService.LogMessage(LogLevel.Info, "IDtm.ReleaseCommunication()", "In IDtm.ReleaseCommunication");
 
-                if (this.enumVar != DTMState.communicationset)
+                if (this.dtmState != DTMState.communicationset)
                     return false;
 
                 switch (this.DevCmdState)
                 {
                     case DeviceCmdDTMState.nocommunication:
-                        this.enumVar = DTMState.configured;
+                        this.dtmState = DTMState.configured;
                         return true;
 
                     case DeviceCmdDTMState.preparedtorelease:
                         CommunicationPointer = null;
                         this.CommEnvtsPtr = null;
                         this.DevCmdState = DeviceCmdDTMState.nocommunication;
-                        this.enumVar = DTMState.configured;
+                        this.dtmState = DTMState.configured;
                         return true;
 
                     case DeviceCmdDTMState.offline:
@@ -696,21 +696,21 @@ namespace FDTInterfaces
                     poObj.OnlineStateChanged(isonline);
                 }
 
-                switch (this.enumVar)
+                switch (this.dtmState)
                 {
                     case DTMState.configured:
                     case DTMState.online:
                         break;
 
                     case DTMState.goingoffline:
-                        this.enumVar = DTMState.communicationset;
+                        this.dtmState = DTMState.communicationset;
                         this.DtmEvents.OnPreparedToReleaseCommunication(this.strSystemTag);
                         break;
 
                     case DTMState.communicationset:
                         if (isonline == true)
                         {
-                            this.enumVar = DTMState.online;
+                            this.dtmState = DTMState.online;
                             this.DtmEvents.OnFunctionChanged(this.strSystemTag);
                         }
                         else
@@ -730,13 +730,13 @@ namespace FDTInterfaces
         {
             try
             {
-                if (!(this.enumVar == DTMState.configured))
+                if (!(this.dtmState == DTMState.configured))
                 {
                     this.logService.LogMessage(LogLevel.Info, "IDtm.PrepareToDelete()", "DTM state not configured");
                     return false;
                 }
 
-                this.enumVar = DTMState.destroyed;
+                this.dtmState = DTMState.destroyed;
 
                 this.logService.LogMessage(LogLevel.Info, "IDtm.PrepareToDelete()", "DTM state destroyed");
 
@@ -757,7 +757,7 @@ namespace FDTInterfaces
                 //but added support for default language
                 languageID = info.GetAttribute("languageId").ToUpper();
 
-                if (this.enumVar == DTMState.destroyed)
+                if (this.dtmState == DTMState.destroyed)
                 {
                     return false;
                 }
@@ -784,16 +784,16 @@ namespace FDTInterfaces
         {
             try
             {
-                if (this.enumVar == DTMState.destroyed)
+                if (this.dtmState == DTMState.destroyed)
                 {
                     return "";
                 }
 
-                string strio = hkfunc.OnDTMBOGetDefFunctions();
+                string functionsFile = hkfunc.OnDTMBOGetDefFunctions();
 
                 XmlDocument doc = new XmlDocument();
 
-                doc.Load(strio);
+                doc.Load(functionsFile);
 
                 this.logService.LogMessage(LogLevel.Info, "IDtm.GetFunctions()", " In IDtm.GetFunctions()");
 
@@ -833,10 +833,10 @@ namespace FDTInterfaces
         {
             try
             {
-                if (!(this.enumVar == DTMState.configured || this.enumVar == DTMState.goingoffline || this.enumVar == DTMState.online || this.enumVar == DTMState.goingonline || this.enumVar == DTMState.communicationset))
+                if (!(this.dtmState == DTMState.configured || this.dtmState == DTMState.goingoffline || this.dtmState == DTMState.online || this.dtmState == DTMState.goingonline || this.dtmState == DTMState.communicationset))
                     return false;
 
-                if (this.enumVar == DTMState.destroyed)
+                if (this.dtmState == DTMState.destroyed)
                     return false;
 
                 this.bPrivateDialogEnabled = enabled;
@@ -854,13 +854,13 @@ namespace FDTInterfaces
 
         void UCOMIPersistPropertyBag.InitNew()
         {
-            if (!(this.enumVar == DTMState.up))
+            if (!(this.dtmState == DTMState.up))
             {
                 this.logService.LogMessage(LogLevel.Info, "DTMState", "Up");
                 return;
             }
 
-            this.enumVar = DTMState.newcreated;
+            this.dtmState = DTMState.newcreated;
             this.logService.LogMessage(LogLevel.Info, "DTMState", "NewCreated");
         }
 
@@ -872,7 +872,7 @@ namespace FDTInterfaces
 
                 loadDefaultValues = false;
 
-                if (!(this.enumVar == DTMState.up))
+                if (!(this.dtmState == DTMState.up))
                     return;
 
                 object vPropValue;
@@ -928,7 +928,7 @@ namespace FDTInterfaces
                 String commandParams = hkfunc.OnDTMBOGetDevCmdParam();
                 this.AddDevCmdParamAsXML(commandParams);
 
-                this.enumVar = DTMState.existingcreated;
+                this.dtmState = DTMState.existingcreated;
                 this.Prt.InitDevice(this.strUUID, false, 0);
             }
             catch (Exception ex)
@@ -1001,7 +1001,7 @@ namespace FDTInterfaces
 
         string IDtmInformation.GetInformation()
         {
-            if (this.enumVar == DTMState.destroyed)
+            if (this.dtmState == DTMState.destroyed)
                 return " ";
 
             else
@@ -1024,7 +1024,7 @@ namespace FDTInterfaces
 
         string IDtmParameter.GetParameters(string parameterPath)
         {
-            if (this.enumVar == DTMState.destroyed)
+            if (this.dtmState == DTMState.destroyed)
                 return "";
 
             string strParameter = hkfunc.OnDTMBOGetParameter();
@@ -1042,7 +1042,7 @@ namespace FDTInterfaces
 
         bool IDtmParameter.SetParameters(string parameterPath, string FdtXmlDocument)
         {
-            if (this.enumVar == DTMState.destroyed)
+            if (this.dtmState == DTMState.destroyed)
             {
                 this.logService.LogMessage(LogLevel.Error, "IDtmInformation.SetParameters()", "DtmState is destroyed");
                 return false;
@@ -1153,13 +1153,13 @@ namespace FDTInterfaces
 
             for (int i = 0; i < schema.Length; i++)
             {
-                string strH = "x-schema:" + schema[i];
-                schemaCollection.Add(strH, this.strXMLSchemaPath + "\\" + schema[i]);
+                string schemaNamespace = "x-schema:" + schema[i];
+                schemaCollection.Add(schemaNamespace, this.strXMLSchemaPath + "\\" + schema[i]);
             }
 
-            System.Xml.XmlTextReader ictReader = new System.Xml.XmlTextReader(strTemplateName);
+            System.Xml.XmlTextReader templateReader = new System.Xml.XmlTextReader(strTemplateName);
 
-            System.Xml.XmlValidatingReader schemaValidator = new System.Xml.XmlValidatingReader(ictReader);
+            System.Xml.XmlValidatingReader schemaValidator = new System.Xml.XmlValidatingReader(templateReader);
 
             schemaValidator.ValidationType = System.Xml.ValidationType.XDR;
             schemaValidator.Schemas.Add(schemaCollection);
@@ -1576,7 +1576,7 @@ namespace FDTInterfaces
         string IDtmActiveXInformation.GetActiveXProgId(string functionCall)
         {
             this.logService.LogMessage(LogLevel.Info, "IDtmActiveXInformation.GetActiveXProgId()", "Get Active X program ID");
-            if (this.enumVar == DTMState.destroyed)
+            if (this.dtmState == DTMState.destroyed)
                 return null;
 
             progid = "MT2523v1DtmUserInterface.DtmMain";
@@ -2766,17 +2766,17 @@ namespace FDTInterfaces
 
         string IDtmDocumentation.GetDocumentation(string functionCall)
         {
-            string hkstrDoc = "";
+            string documentation = "";
 
             try
             {
-                if (this.enumVar == DTMState.destroyed)
+                if (this.dtmState == DTMState.destroyed)
                     return "";
 
                 string strDocument = hkfunc.OnDTMBOGetDocumentation();
                 StreamReader sReader = new StreamReader(strDocument);
 
-                hkstrDoc = sReader.ReadToEnd();
+                documentation = sReader.ReadToEnd();
 
                 this.logService.LogMessage(LogLevel.Info, "IDtmDocumentation.GetDocumentation()", "DTM GetDocumentation");
 
@@ -2787,7 +2787,7 @@ namespace FDTInterfaces
                 this.logService.LogMessage(LogLevel.Error, "IDtmDocumentation.GetDocumentation()", ex.Message);
             }
 
-            return hkstrDoc;
+            return documentation;
         }
 
 
