@@ -839,16 +839,16 @@ namespace DtmUserInterface
         {
             
             Image userValidPicture;
-            Boolean previousIsnUll = false;
+            Boolean currentWasEmpty = false;
 
             if (((TextBoxTagClass)numericUpDown.Tag).CurrentValue.Equals(string.Empty))
             {
-                previousIsnUll = true;  
+                currentWasEmpty = true;  
             }
 
             ((TextBoxTagClass)numericUpDown.Tag).CurrentValue = userInputValue;
 
-            if (previousIsnUll)
+            if (currentWasEmpty)
             {
                 ((TextBoxTagClass)numericUpDown.Tag).EditablePicture.Image = null;
                 ((TextBoxTagClass)numericUpDown.Tag).Edited = false;
@@ -889,21 +889,21 @@ namespace DtmUserInterface
         public void UpdateTreeNodeImageIndex()
         {
             int listCount = TagList.Count;
-            Boolean flag = true;
+            Boolean noneEdited = true;
             for (int index = 0; index < listCount; index++)
             {
                 if (!TagList[index].Edited) 
                 {
-                    flag = true;
+                    noneEdited = true;
                 }
                 else
                 {
-                    flag = false;
+                    noneEdited = false;
                     break;
                 }
             }
 
-            if (flag)
+            if (noneEdited)
             {
                 treeNode.ImageIndex = 0;
                 treeNode.SelectedImageIndex = 0;
