@@ -5,7 +5,7 @@ namespace GenericBO
         private IdentificationUCData identificationData;
         private InputUCData inputData;
         private OutputUCData outputData;
-        private DisplayMeasuredValuesUCData displayMeausuredValuesData;
+        private DisplayMeasuredValuesUCData displayMeasuredValuesData;
         public IdentificationUCData IdentificationData
         {
             get
@@ -46,11 +46,11 @@ namespace GenericBO
         {
             get
             {
-                return displayMeausuredValuesData;
+                return displayMeasuredValuesData;
             }
             set
             {
-                displayMeausuredValuesData = value;
+                displayMeasuredValuesData = value;
             }
         }
 
@@ -59,7 +59,7 @@ namespace GenericBO
             identificationData = new IdentificationUCData();
             inputData = new InputUCData();
             outputData = new OutputUCData();
-            displayMeausuredValuesData = new DisplayMeasuredValuesUCData();
+            displayMeasuredValuesData = new DisplayMeasuredValuesUCData();
         }
 
         private static RootNode rootNode;
