@@ -276,12 +276,7 @@ namespace Protocols
         /// <returns>True if successful</returns>
         public bool Connect(string slaveaddress, string tagname, ref string xml)
         {   
-            bool chkConnect = fieldDev.OnConnectStart(slaveaddress,tagname, ref xml);
-            if(chkConnect == false)
-            {
-                return false;
-            }
-            return true;
+            return fieldDev.OnConnectStart(slaveaddress,tagname, ref xml);
         }
 
         /// <summary>
@@ -291,12 +286,7 @@ namespace Protocols
         public bool Connectdone(string response, ref string comidntr)
         {
             
-            bool chkConectdone= fieldDev.OnConnectDone(response, ref comidntr);
-            if(chkConectdone == false)
-			{
-				return false;
-			}
-            return true;
+            return fieldDev.OnConnectDone(response, ref comidntr);
         }
 
         /// <summary>
@@ -305,12 +295,7 @@ namespace Protocols
         /// <returns>True if successful</returns>
         public bool Disconnect(string slaveaddress, string tagname, ref string xml)
         {   
-            bool chkDisconnect = fieldDev.OnDisconnectStart(slaveaddress,tagname ,ref xml);
-            if(chkDisconnect == false)
-            {
-                return false;
-            }
-            return true;
+            return fieldDev.OnDisconnectStart(slaveaddress,tagname ,ref xml);
         }
 
         /// <summary>
@@ -320,12 +305,7 @@ namespace Protocols
         public bool Disconnectdone(string response)
         {
             
-            bool chkDisonectdone = fieldDev.OnDisconnectDone(response);
-            if(chkDisonectdone == false)
-			{
-				return false;
-			}
-            return true;
+            return fieldDev.OnDisconnectDone(response);
         }
 
 		/// <summary>
