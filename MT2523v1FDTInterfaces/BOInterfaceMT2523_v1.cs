@@ -483,7 +483,7 @@ namespace FDTInterfaces
 
                     XmlNodeList BusCatList = doc.SelectNodes("df:FDT/fdt:BusCategories/fdt:BusCategory", mngr);
 
-                    #region SetBussCategory
+                    #region SetBusCategory
 
                     foreach (XmlNode node in BusCatList)
                     {
