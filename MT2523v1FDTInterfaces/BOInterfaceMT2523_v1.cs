@@ -222,7 +222,7 @@ namespace FDTInterfaces
                 genFDTDTMDevParams = new GenFDTDTMDeviceParameters();
 
                 rootNode = RootNode.RootNodeInstance();
-                tooltip = ToolTip.RootNodeInstance();
+                tooltip = ToolTip.ToolTipInstance();
 
                 uploadRequest = new List<string>();
 
@@ -2404,7 +2404,7 @@ namespace FDTInterfaces
                 if (this.DtSet.DatasetLocked())
                     return;
 
-                this.DtSet.DatasetIslocked();
+                this.DtSet.LockDataset();
             }
             catch (Exception ex)
             {

@@ -12,7 +12,7 @@ namespace FDTInterfaces
             return locked;
         }
 
-        public void DatasetIslocked()
+        public void LockDataset()
         {
             locked = true;
         }

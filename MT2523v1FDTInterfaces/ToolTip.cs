@@ -11,7 +11,7 @@ namespace FDTInterfaces
 
         private static ToolTip toolTip;
 
-        public static ToolTip RootNodeInstance()
+        public static ToolTip ToolTipInstance()
         {
             if (toolTip == null)
             {
