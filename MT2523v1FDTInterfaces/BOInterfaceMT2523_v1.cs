@@ -99,7 +99,7 @@ namespace FDTInterfaces
         private static ToolTip tooltip;
         private bool bConnected;
         private int activeXCount;
-        private List<ActiveXList> mlist;
+        private List<ActiveXList> activeXControls;
         private List<string> uploadRequest;
         private string uploadInvokeID;
         private GenericBO.IGenPO poObj;
@@ -147,7 +147,7 @@ namespace FDTInterfaces
         private bool bPrivateDialogEnabled;
         public long functionid;
         public string strOpPhse;
-        private FDTOperationPhase os;
+        private FDTOperationPhase selectedOperationPhase;
         private FDTApplicationId appid;
         private FuncList funclst;
         private GetFuncMem GetFuncObj;
@@ -188,7 +188,7 @@ namespace FDTInterfaces
                 logService.Initialize(Logger.LogLevel.Error, "ErrorLogger", path);
                 logService.Initialize(Logger.LogLevel.Info, "InfoLogger", path);
 
-                mlist = new List<ActiveXList>();
+                activeXControls = new List<ActiveXList>();
 
                 xmlManager = new FdtXmler.FdtXmler();
                 chnlfdt = new fdtchannel();
@@ -690,7 +690,7 @@ namespace FDTInterfaces
             {
                 this.DtmEvents.OnOnlineStateChanged(this.strSystemTag, isonline);
 
-                for (int i = 0; i < this.mlist.Count(); i++)
+                for (int i = 0; i < this.activeXControls.Count(); i++)
                 {
                     poObj = (GenericBO.IGenPO)GetDtmGenPO(i);
                     poObj.OnlineStateChanged(isonline);
@@ -1192,19 +1192,19 @@ namespace FDTInterfaces
             switch (this.strOpPhse)
             {
                 case "":
-                    this.os = FDTOperationPhase.fdtnoOperationPhaseSelected;
+                    this.selectedOperationPhase = FDTOperationPhase.fdtnoOperationPhaseSelected;
                     break;
                 case "notSupported":
-                    this.os = FDTOperationPhase.fdtnotSupported;
+                    this.selectedOperationPhase = FDTOperationPhase.fdtnotSupported;
                     break;
                 case "engineering":
-                    this.os = FDTOperationPhase.fdtEngineering;
+                    this.selectedOperationPhase = FDTOperationPhase.fdtEngineering;
                     break;
                 case "commissioning":
-                    this.os = FDTOperationPhase.fdtCommissioning;
+                    this.selectedOperationPhase = FDTOperationPhase.fdtCommissioning;
                     break;
                 case "runtime":
-                    this.os = FDTOperationPhase.fdtRuntime;
+                    this.selectedOperationPhase = FDTOperationPhase.fdtRuntime;
                     break;
             }
 
@@ -1597,7 +1597,7 @@ namespace FDTInterfaces
                 container = FdtContainer;
                 AddActiveX(GenpoObj, ref activexid);
 
-                for (int i = 0; i < this.mlist.Count(); i++)
+                for (int i = 0; i < this.activeXControls.Count(); i++)
                 {
                     poObj = (GenericBO.IGenPO)GetDtmGenPO(i);
                     poObj.InitialiseUIData(ref genFDTDTMDevParams, ref userInterfaceParams, loadDefaultValues);
@@ -2317,14 +2317,14 @@ namespace FDTInterfaces
         {
             try
             {
-                ActiveXList pArray = new ActiveXList();
+                ActiveXList activeX = new ActiveXList();
 
 
-                pArray.PoObj = (GenericBO.IGenPO)GenPoObj;
+                activeX.PoObj = (GenericBO.IGenPO)GenPoObj;
 
                 activexid = "PO" + activeXCount++;
-                pArray.ID = activexid;
-                mlist.Add(pArray);
+                activeX.ID = activexid;
+                activeXControls.Add(activeX);
             }
             catch (Exception ex)
             {
@@ -2348,11 +2348,11 @@ namespace FDTInterfaces
 
         private void Remove(string activexid)
         {
-            for (int i = 0; i < mlist.Count; i++)
+            for (int i = 0; i < activeXControls.Count; i++)
             {
-                if (mlist[i].ID == activexid)
+                if (activeXControls[i].ID == activexid)
                 {
-                    mlist.RemoveAt(i);
+                    activeXControls.RemoveAt(i);
                 }
             }
         }
@@ -2365,7 +2365,7 @@ namespace FDTInterfaces
 
         private object GetDtmGenPO(int poid)
         {
-            return mlist.ElementAt(poid).PoObj;
+            return activeXControls.ElementAt(poid).PoObj;
         }
 
         private void ErrorMessage(string msg)
@@ -3346,9 +3346,9 @@ namespace FDTInterfaces
                 SetValueForIncludeParam(entry.Key, entry.Value);
             }
 
-            if (mlist.Count() != 0)
+            if (activeXControls.Count() != 0)
             {
-                for (int i = 0; i < this.mlist.Count(); i++)
+                for (int i = 0; i < this.activeXControls.Count(); i++)
                 {
 
                     GenericBO.IGenPO genPO = (GenericBO.IGenPO)GetDtmGenPO(i);
