@@ -697,7 +697,7 @@ namespace CallBacks
 		public const string name_XML_ELEM_fdt_FDTFunctionCall= "fdt:FDTFunctionCall";             
 		public const string name_XML_ELEM_fdt_StatusInformation= "fdt:StatusInformation";          
 		public const string name_XML_ELEM_fdt_EnumeratorEntry= "fdt:EnumeratorEntry";             
-		public const string name_XML_ELEM_fdt_DtmItemSelectionlist= "DtmItemSelectionList";     
+		public const string name_XML_ELEM_fdt_DtmItemSelectionlist= "fdt:DtmItemSelectionList";     
 		public const string name_XML_ELEM_fdt_DtmItemSelection= "fdt:DtmItemSelection";           
 		public const string name_XML_ELEM_fdt_DtmItem= "fdt:DtmItem";                             
 		public const string name_XML_ELEM_fdt_DtmItemlist= "fdt:DtmItemList";                     

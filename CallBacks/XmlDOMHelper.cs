@@ -112,9 +112,9 @@ namespace CallBacks
 
             if (objAttribute != null)
             {
-                objAttribute.Value = objAttribute.Value.Replace("\\0000", "");
-                objAttribute.Value = objAttribute.Value.Replace("\\00", "");
-                return objAttribute.Value;
+                string value = objAttribute.Value.Replace("\\0000", "");
+                value = value.Replace("\\00", "");
+                return value;
             }
             
             

@@ -101,7 +101,7 @@ namespace FdtXmler {
             {
                 var elementCount = node.Elements().Count();
 
-                if (elementCount > 0)
+                if (elementCount > requestedIndex)
                 {
                     returnNode = node.Elements().ElementAt(requestedIndex);
                 }

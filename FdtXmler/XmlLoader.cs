@@ -79,18 +79,22 @@ namespace FdtXmler
 
             _currentXmlDocument = filename;
 
-            FileStream fileStream1 = new FileStream(_currentXmlDocument, FileMode.Open, FileAccess.Read);
-            StreamReader reader1 = new StreamReader(fileStream1);
-            System.Xml.XmlTextReader xmlTextReader1 = new XmlTextReader(reader1);
+            using (FileStream fileStream1 = new FileStream(_currentXmlDocument, FileMode.Open, FileAccess.Read))
+            {
+                StreamReader reader1 = new StreamReader(fileStream1);
+                System.Xml.XmlTextReader xmlTextReader1 = new XmlTextReader(reader1);
 
-            // First populate the schema cache
-            PopulateSchemaCache(xmlTextReader1);
+                // First populate the schema cache
+                PopulateSchemaCache(xmlTextReader1);
+            }
 
-            FileStream fileStream = new FileStream(_currentXmlDocument, FileMode.Open, FileAccess.Read);
-            StreamReader reader = new StreamReader(fileStream);
-            System.Xml.XmlTextReader xmlTextReader = new XmlTextReader(reader);
+            using (FileStream fileStream = new FileStream(_currentXmlDocument, FileMode.Open, FileAccess.Read))
+            {
+                StreamReader reader = new StreamReader(fileStream);
+                System.Xml.XmlTextReader xmlTextReader = new XmlTextReader(reader);
 
-            ReadXml(xmlTextReader);
+                ReadXml(xmlTextReader);
+            }
 
         }
 

@@ -130,6 +130,8 @@ namespace GenericBO
             units = Units;
             enabled = Enabled;
             modified = Modified;
+            dataState = State.Default;
+            dataType = DataType.String;
         }
 
         public void ApplyChanges()

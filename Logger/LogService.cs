@@ -88,7 +88,7 @@ namespace Logger
                 }
                 File.WriteAllText(_logFileFullPath, string.Empty);
             }
-            catch (UnauthorizedAccessException)
+            catch (Exception ex) when (ex is UnauthorizedAccessException || ex is IOException)
             {
                 Trace.WriteLine(string.Format(CultureInfo.InvariantCulture, "Cannot create/clear log file '{0}'.", _logFileFullPath));
             }
@@ -145,7 +145,7 @@ namespace Logger
             {
                 File.AppendAllText(_logFileFullPath, messageFormatted);
             }
-            catch (UnauthorizedAccessException)
+            catch (Exception ex) when (ex is UnauthorizedAccessException || ex is IOException)
             {
                 Trace.WriteLine(string.Format(CultureInfo.InvariantCulture, "Cannot append content to log file '{0}'.", _logFileFullPath));
                 Trace.WriteLine(messageFormatted);

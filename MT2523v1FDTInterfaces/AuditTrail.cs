@@ -20,6 +20,7 @@ namespace FDTInterfaces
                 return false;
             bEnabled = false;
             auditTrailEvents = null;
+            nTransactionStarted = 0;
             return true;
 
         }
@@ -46,7 +47,7 @@ namespace FDTInterfaces
                     nTransactionStarted += 1;
                 }
             }
-            return true;
+            return nTransactionStarted > 0;
         }
         public Boolean AuditTrailEndTransaction()
         {
@@ -60,7 +61,7 @@ namespace FDTInterfaces
                 nTransactionStarted -= 1;
             }
 
-            return false;
+            return bRet;
         }
         public Boolean AuditTrailFunctionEvent(string evnt)
         {

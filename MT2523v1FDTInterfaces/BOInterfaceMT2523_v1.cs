@@ -802,7 +802,7 @@ namespace FDTInterfaces
             catch (Exception ex)
             {
                 this.logService.LogMessage(LogLevel.Error, "BOInterface.GetFunctions()", ex.Message);
-                return ex.Message;
+                return "";
             }
         }
 
@@ -1213,7 +1213,7 @@ namespace FDTInterfaces
 
             foreach (XmlNode node in appids)
             {
-                string strapp = info.GetAttribute("applicationId");
+                string strapp = ((XmlElement)node).GetAttribute("applicationId");
                 switch (strapp)
                 {
                     case "fdtnoAppIdSelected":
@@ -1785,7 +1785,10 @@ namespace FDTInterfaces
             usrInput = poObj.GetUserInputForUploadingToDevice(devCommandParameter.nm, commandNumber);
 
             if (usrInput == null || usrInput.Equals(string.Empty))
+            {
+                position = position + this.GetParameterLength(devCommandParameter);
                 return;
+            }
 
             devParams = genFDTDTMDevParams.DevParamsList[0];
 
@@ -1987,6 +1990,7 @@ namespace FDTInterfaces
                     break;
 
                 case "DataByte1MaskF8":
+                case "DataByte1Mask07":
                     iLength = 1;
                     break;
 
@@ -2559,7 +2563,7 @@ namespace FDTInterfaces
             if (cmdDictionary.Count > 0)
             {
                 if (prog < 100)
-                    prog += progBarIncrementer;
+                    prog = (short)Math.Min(prog + progBarIncrementer, 100);
 
                 if (cmdDictionary.ContainsKey(invokeId))
                 {
@@ -2851,7 +2855,7 @@ namespace FDTInterfaces
             XmlDocument nodeXml = new XmlDocument();
             nodeXml.Load(devPath);
             CommandList = nodeXml.SelectSingleNode("/GenFDTDTMDeviceParameters/DevCommands/CommandsList/DownloadToDevice").InnerText;
-            if (CommandList.Contains(','))
+            if (CommandList != string.Empty)
             {
                 string[] cmdArr = CommandList.Split(',');
                 foreach (string s in cmdArr)
@@ -2929,7 +2933,7 @@ namespace FDTInterfaces
             string devPath = this.hkfunc.OnDTMBOGetDevCmdParam();
             nodeXml.Load(devPath);
             CommandList = nodeXml.SelectSingleNode("/GenFDTDTMDeviceParameters/DevCommands/CommandsList/UploadFromDevice").InnerText;
-            if (CommandList.Contains(','))
+            if (CommandList != string.Empty)
             {
                 string[] cmdArr = CommandList.Split(',');
                 foreach (string s in cmdArr)
@@ -2968,7 +2972,7 @@ namespace FDTInterfaces
                             uploadRequest.Add(parameterPath);
                         }
 
-                        prog = (short)(prog * 10);
+                        prog = (short)Math.Min(prog * 10, 100);
                         DtmEvents.OnProgress(strSystemTag, "Upload Request", prog, true);
                     }
                 }

@@ -131,7 +131,8 @@ namespace Protocols
                     {
                         // Set the bustype
                         Buscat =  GenericCls.BusCategory.bcHart;
-                        LoadAssembly("HARTProtocol.dll");
+                        if (!LoadAssembly("HARTProtocol.dll"))
+                            return false;
                     }
                     
                     break;
@@ -176,7 +177,7 @@ namespace Protocols
                     }
                     catch 
                     {
-                        break;
+                        return false;
                     }
                     //Use the IFieldBusDevice interface on this instance
                     fieldDev =  processor as IFieldBusDevice;
@@ -184,7 +185,7 @@ namespace Protocols
                     fieldDev.StoreSchemaPath(xmlManager.SchemaPath);
                 }
             }
-            return true;
+            return fieldDev != null;
         }
 
         /// <summary>

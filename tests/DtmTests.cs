@@ -112,6 +112,7 @@ namespace MT2523v1Dtm.Tests
                 Assert.Equal("1193046", online.Value("DEVICE_ID"));                              // DataByte3
                 Assert.Equal("123456", online.Value("FINAL_ASSEMBLY_NUMBER"));
                 Assert.Contains("OnUploadFinished True", online.Frame.Events);
+                Assert.All(online.Frame.Progress, percent => Assert.InRange(percent, (short)0, (short)100));
                 Assert.Equal(online.Frame.Events.Count(e => e.StartsWith("LockDataSet")), online.Frame.Events.Count(e => e.StartsWith("UnlockDataSet")));
             }
         }
@@ -131,7 +132,7 @@ namespace MT2523v1Dtm.Tests
         [Fact]
         public void PollingGoesOnAfterARefusedLockAndALostDeviceIsDisconnectedWithoutUserInterface()
         {
-            LockRefusingFrame frame = new LockRefusingFrame();
+            RefusingFrame frame = new RefusingFrame();
             HartChannel channel = new HartChannel();
             BOInterface dtm = frame.CreateDtm(channel);
             Online.Pump(() => frame.Events.Contains("OnOnlineStateChanged True"));
@@ -143,9 +144,10 @@ namespace MT2523v1Dtm.Tests
             frame.ReleaseDtm(dtm);
         }
 
-        private class LockRefusingFrame : FrameContainer, IFdtContainer
+        private class RefusingFrame : FrameContainer, IFdtContainer, IDtmAuditTrailEvents
         {
             public new bool LockDataSet(string systemTag) { return false; }
+            public new bool OnStartTransaction(string systemTag) { return false; }
         }
 
         [Fact]
@@ -188,10 +190,19 @@ namespace MT2523v1Dtm.Tests
                 Assert.False(auditTrail.AuditTrailEndTransaction());
                 Assert.True(auditTrail.AuditTrailEnable());
                 Assert.True(auditTrail.AuditTrailStartTransaction());
-                auditTrail.AuditTrailEndTransaction();
+                Assert.True(auditTrail.AuditTrailEndTransaction());
+                Assert.True(auditTrail.AuditTrailStartTransaction());
                 Assert.True(auditTrail.AuditTrailDisable());
-                Assert.Equal(new[] { "OnStartTransaction MT2523_1", "OnEndTransaction MT2523_1" },
+                Assert.False(auditTrail.AuditTrailEndTransaction());
+                Assert.Equal(new[] { "OnStartTransaction MT2523_1", "OnEndTransaction MT2523_1", "OnStartTransaction MT2523_1" },
                     online.Frame.Events.Where(e => e.Contains("Transaction")));
+
+                BOInterface refused = new BOInterface();
+                ((UCOMIPersistPropertyBag)refused).InitNew();
+                ((IDtm)refused).Environment(FrameContainer.SystemTag, new RefusingFrame());
+                auditTrail.saveptr(refused);
+                Assert.True(auditTrail.AuditTrailEnable());
+                Assert.False(auditTrail.AuditTrailStartTransaction());
             }
         }
 

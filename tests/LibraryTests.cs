@@ -24,6 +24,8 @@ namespace MT2523v1Dtm.Tests
             string log = File.ReadAllText(Path.Combine(directory, "Device.log"));
             Assert.Contains("Level: Error, Source: Upload\r\nno response", log);
             Assert.DoesNotContain("started", log);
+            using (new FileStream(Path.Combine(directory, "Device.log"), FileMode.Open, FileAccess.Read, FileShare.None))
+                logService.LogMessage(LogLevel.Error, "Upload", "while the file is held");
         }
 
         [Fact]
@@ -97,6 +99,7 @@ namespace MT2523v1Dtm.Tests
             document.LoadXml("<FDT xmlns:dtmpara=\"x-schema:DTMParameterSchema.xml\"><dtmpara:Module name=\"MT2523\\00\\0000\" /></FDT>");
             XmlDOMHelper helper = new XmlDOMHelper();
             Assert.Equal("MT2523", helper.Get_XmlAttribute(document, XmlDOMHelper.Fetch_QueryforModule(), "name"));
+            Assert.Contains("name=\"MT2523\\00\\0000\"", document.OuterXml);
             Assert.Equal("", XmlDOMHelper.Fetch_XmlAttributeValue(document.DocumentElement, "name"));
         }
 
@@ -153,6 +156,7 @@ namespace MT2523v1Dtm.Tests
             Assert.True(((DynamicXMLNode)device).TryGetIndex(null, new object[] { 1 }, out second));
             Assert.True(((DynamicXMLNode)second).TryGetMember("name", out name));
             Assert.Equal("B", name);
+            Assert.False(((DynamicXMLNode)device).TryGetIndex(null, new object[] { 2 }, out text));
             Assert.True(((DynamicXMLNode)device).TrySetMember("tag", "LT-202"));
             Assert.False(((DynamicXMLNode)device).TrySetMember("missing", "x"));
             Assert.True(fdt.TryInvokeMember("ToString", new object[0], out text));
@@ -180,6 +184,9 @@ namespace MT2523v1Dtm.Tests
             File.WriteAllText(file, "<FDT><DtmDevice tag=\"LT-101\" /></FDT>");
             object device;
             Assert.True(xmler.LoadFromFile(file).TryGetMember("DtmDevice", out device));
+            File.WriteAllText(file, "<FDT><DtmDevice></FDT>");
+            Assert.Throws<XmlException>(() => xmler.LoadFromFile(file));
+            new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             Assert.Throws<ArgumentNullException>(() => xmler.LoadFromFile(""));
         }
     }
@@ -235,6 +242,7 @@ namespace MT2523v1Dtm.Tests
         public void ApplyAndCancelChanges()
         {
             CustomDataType value = new CustomDataType("PV", "10", "in", true, false);
+            Assert.Equal(DataType.String, value.DataType);
             value.UserInterfaceValue = "12";
             value.Modified = true;
             value.ApplyChanges();

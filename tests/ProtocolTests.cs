@@ -1,3 +1,4 @@
+using System.IO;
 using Protocols;
 using Xunit;
 
@@ -21,6 +22,16 @@ namespace MT2523v1Dtm.Tests
             Assert.True(protocol.Connect("0", "LT-101", ref request));
             Assert.Contains("<ConnectRequest fdt:tag=\"LT-101\"", request);
             Assert.Contains("<ShortAddress shortAddress=\"0\"", request);
+
+            File.Move("HARTProtocol.dll", "HARTProtocol.dll.away");
+            try
+            {
+                Assert.False(protocol.InitDevice(GenericCls.UUIDHart, false, 0));
+            }
+            finally
+            {
+                File.Move("HARTProtocol.dll.away", "HARTProtocol.dll");
+            }
         }
 
         [Fact]

@@ -145,6 +145,13 @@ namespace MT2523v1Dtm.Tests
             Assert.Equal("SILO 2", online.Value("DESCRIPTOR"));
             Assert.Equal("01/Feb/2025", online.Value("DATE"));
             Assert.Equal("South Silo Level", online.Value("LONGTAG"));
+
+            Find<TextBox>("descriptor").Text = "";
+            Button("btnDownload").PerformClick();
+            Online.Pump(() => online.Channel.Requests.Count(r => r == "Transaction 18") == 2);
+            Assert.True(check.UploadRequest("upload3", ""));
+            Online.Pump(() => online.Value("DESCRIPTOR") != "SILO 2");
+            Assert.Equal("01/Feb/2025", online.Value("DATE"));
         }
 
         [Fact]
@@ -156,6 +163,19 @@ namespace MT2523v1Dtm.Tests
             Button("btnDownload").PerformClick();
             Online.Pump(() => online.Channel.Requests.Contains("Transaction 18"));
             Assert.Equal(new byte[] { 0, 0, 1, 2 }, online.Channel.Device.Responses[13].Take(4));
+        }
+
+        [Fact]
+        public void MaskedByteParameterTakesOneByteOfTheWriteCommand()
+        {
+            online.Dtm.GenFDTDTMDevParams.DevParamsList[0].DevParamList.Find(p => p.name == "TAG").storage = "DataByte1Mask07";
+            Button("btnDeviceInfo").PerformClick();
+            Find<TextBox>("tag").Text = "5";
+            Find<TextBox>("descriptor").Text = "SILO 2";
+            Button("btnDownload").PerformClick();
+            Online.Pump(() => online.Channel.Requests.Contains("Transaction 18"));
+            Assert.Equal(16, online.Channel.Device.Responses[13].Length);
+            Assert.Equal(5, online.Channel.Device.Responses[13][0]);
         }
 
         [Fact]
@@ -213,6 +233,21 @@ namespace MT2523v1Dtm.Tests
             Assert.True(online.Dtm.DownloadRequest("download1", ""));
             Online.Pump(() => online.Frame.Events.Contains("OnDownloadFinished True") && online.Channel.Requests.Contains("Transaction 131"));
             Assert.Equal(new byte[] { 47, 33, 1 }, online.Channel.Device.Responses[130]);
+
+            string parameters = online.Dtm.hkfunc.OnDTMBOGetDevCmdParam();
+            string shipped = File.ReadAllText(parameters);
+            File.WriteAllText(parameters, shipped.Replace("<DownloadToDevice>17,18,22,131<", "<DownloadToDevice>131<"));
+            Choose(Find<ComboBox>("tv_units_code"), "degC");
+            try
+            {
+                Assert.True(online.Dtm.DownloadRequest("download2", ""));
+            }
+            finally
+            {
+                File.WriteAllText(parameters, shipped);
+            }
+            Online.Pump(() => online.Channel.Device.Responses[130][1] == 32);
+            Assert.Equal(new byte[] { 47, 32, 1 }, online.Channel.Device.Responses[130]);
         }
 
         [Fact]

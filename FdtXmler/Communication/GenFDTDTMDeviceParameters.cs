@@ -23,7 +23,7 @@ namespace FdtXmler.Communication {
                 logService = new Logger.LogService();
                 logService.Initialize(Logger.LogLevel.Error, "ErrorLogger", "C:\\Program Files (x86)\\DalneVan\\SMARTPoz 8400S Rev 1 DTM\\Configuration\\Logger\\");
             } catch (System.Exception ex) {
-                logService.LogMessage(Logger.LogLevel.Error, "FdtXmler.GenFDTDTMDeviceParameters()", ex.Message);
+                logService?.LogMessage(Logger.LogLevel.Error, "FdtXmler.GenFDTDTMDeviceParameters()", ex.Message);
             }
         }
         

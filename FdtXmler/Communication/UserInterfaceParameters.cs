@@ -42,8 +42,8 @@ namespace FdtXmler.Communication {
                 logService = new Logger.LogService();
                 logService.Initialize(Logger.LogLevel.Error, "ErrorLogger", "C:\\Program Files (x86)\\MeltaNo\\MT2523 Rev 1 DTM\\Configuration\\Logger\\");
             }
-            catch {
-                logService.LogMessage(Logger.LogLevel.Error, "C:\\Program Files (x86)\\MeltaNo\\MT2523 Rev 1 DTM\\Configuration\\Logger", "FdtXmler.UserInterfaceParameters");
+            catch (System.Exception ex) {
+                logService?.LogMessage(Logger.LogLevel.Error, "FdtXmler.UserInterfaceParameters()", ex.Message);
             }
         }
 

@@ -35,6 +35,11 @@ namespace FdtFrame
         /// </summary>
         public readonly List<string> Events = new List<string>();
 
+        /// <summary>
+        /// The percentages the DTM reported with OnProgress, in order.
+        /// </summary>
+        public readonly List<short> Progress = new List<short>();
+
         public static string DeviceTypeDocument(string dtmInformation)
         {
             XmlDocument information = new XmlDocument();
@@ -114,7 +119,7 @@ namespace FdtFrame
         public void OnOnlineStateChanged(string systemTag, bool online) { Record("OnOnlineStateChanged " + online); }
         public void OnPreparedToRelease(string systemTag) { Record("OnPreparedToRelease"); }
         public void OnPreparedToReleaseCommunication(string systemTag) { Record("OnPreparedToReleaseCommunication"); }
-        public void OnProgress(string systemTag, string title, short percent, bool show) { }
+        public void OnProgress(string systemTag, string title, short percent, bool show) { Progress.Add(percent); }
         public void OnUploadFinished(string invokeId, bool success) { Record("OnUploadFinished " + success); }
         public bool OnStartTransaction(string systemTag) { return Record("OnStartTransaction " + systemTag); }
         public bool OnEndTransaction(string systemTag) { return Record("OnEndTransaction " + systemTag); }
