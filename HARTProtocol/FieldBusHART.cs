@@ -90,8 +90,10 @@ namespace FDTInterfaces
 
                 document = xmlDoc.InnerXml;
             }
-            catch
+            catch (Exception ex)
             {
+                logService.LogMessage(LogLevel.Error, "FieldBusHART.OnDisconnectStart()", ex.Message);
+                return false;
             }
             return true;
         }
@@ -163,6 +165,7 @@ namespace FDTInterfaces
             catch (Exception ex)
             {
                 logService.LogMessage(LogLevel.Error, "FieldBusHART.OnDataExchangeRequest()", ex.Message);
+                return false;
             }
             return true;
         }
@@ -195,8 +198,10 @@ namespace FDTInterfaces
 
                 document = xmlDoc.InnerXml;
             }
-            catch
+            catch (Exception ex)
             {
+                logService.LogMessage(LogLevel.Error, "FieldBusHART.OnConnectStart()", ex.Message);
+                return false;
             }
             return true;
         }

@@ -8,6 +8,7 @@ using CallBacks;
 using System.Drawing;
 using System.Diagnostics;
 using System.Windows.Threading;
+using Logger;
 
 
 namespace DtmUserInterface
@@ -100,6 +101,7 @@ namespace DtmUserInterface
             imageDir = new StringBuilder();
             hkfunc = new Hookfunction();
             imageDir.Append(hkfunc.GetFdtDtmImagePath());
+            logService.Initialize(LogLevel.Error, "ErrorLogger", hkfunc.GetLoggerPath());
 
             writeCommandList = new List<int>();
 
@@ -126,6 +128,7 @@ namespace DtmUserInterface
             imageDir = new StringBuilder();
             hkfunc = new Hookfunction();
             imageDir.Append(hkfunc.GetFdtDtmImagePath());
+            logService.Initialize(LogLevel.Error, "ErrorLogger", hkfunc.GetLoggerPath());
             treeNode = null;
             listForTag = new List<TextBoxTagClass>();
             this.objDispatcherTimer = new DispatcherTimer();
@@ -151,6 +154,7 @@ namespace DtmUserInterface
             imageDir = new StringBuilder();
             hkfunc = new Hookfunction();
             imageDir.Append(hkfunc.GetFdtDtmImagePath());
+            logService.Initialize(LogLevel.Error, "ErrorLogger", hkfunc.GetLoggerPath());
             treeNode = node;
             listForTag = new List<TextBoxTagClass>();
             this.objDispatcherTimer = new DispatcherTimer();
@@ -229,6 +233,16 @@ namespace DtmUserInterface
         /// List stores Device Command.
         /// </summary>
         private List<DevCmd> devCommandList;
+
+        /// <summary>
+        /// Logs the errors of setting up the controls.
+        /// </summary>
+        private LogService logService = new LogService();
+
+        /// <summary>
+        /// The images that mark edited or invalid values, by file name, each loaded once.
+        /// </summary>
+        private Dictionary<string, Image> markImages = new Dictionary<string, Image>();
         
         #endregion
 
@@ -537,8 +551,9 @@ namespace DtmUserInterface
 
                 }
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                logService.LogMessage(LogLevel.Error, "BaseFormClass.UpdateTagAndCommandListTextBox()", ex.Message);
             }
         }
 
@@ -676,8 +691,9 @@ namespace DtmUserInterface
                     }
                 }
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                logService.LogMessage(LogLevel.Error, "BaseFormClass.UpdateTagAndCommandListTextBox()", ex.Message);
             }
         }
 
@@ -687,6 +703,16 @@ namespace DtmUserInterface
 
 
         #region Images of edited values
+
+        /// <summary>
+        /// Returns the image of the given file in the image directory, loading it only the first time.
+        /// </summary>
+        private Image GetMarkImage(string fileName)
+        {
+            if (!markImages.ContainsKey(fileName))
+                markImages[fileName] = Image.FromFile(imageDir + "\\" + fileName);
+            return markImages[fileName];
+        }
 
         /// <summary>
         /// Function which updates the Picture Box with Picture Box objects
@@ -721,7 +747,7 @@ namespace DtmUserInterface
 
             if (((TextBoxTagClass)tb.Tag).PreviousUserInput == null)
             {
-                userValidPicture = Image.FromFile(imageDir + @"\value is changed by user.ico");
+                userValidPicture = GetMarkImage("value is changed by user.ico");
                 ((TextBoxTagClass)tb.Tag).EditablePicture.SizeMode = PictureBoxSizeMode.StretchImage;
                 ((TextBoxTagClass)tb.Tag).EditablePicture.Image = userValidPicture;
                 ((TextBoxTagClass)tb.Tag).Edited = true;            
@@ -736,7 +762,7 @@ namespace DtmUserInterface
                 }
                 else
                 {
-                    userValidPicture = Image.FromFile(imageDir + @"\value is changed by user.ico");
+                    userValidPicture = GetMarkImage("value is changed by user.ico");
                     ((TextBoxTagClass)tb.Tag).EditablePicture.SizeMode = PictureBoxSizeMode.StretchImage;
                     ((TextBoxTagClass)tb.Tag).EditablePicture.Image = userValidPicture;
                     ((TextBoxTagClass)tb.Tag).Edited = true;
@@ -763,7 +789,7 @@ namespace DtmUserInterface
 
             if (((TextBoxTagClass)dateTime.Tag).PreviousUserInput == null)
             {
-                userValidPicture = Image.FromFile(imageDir + @"\value is changed by user.ico");
+                userValidPicture = GetMarkImage("value is changed by user.ico");
                 ((TextBoxTagClass)dateTime.Tag).EditablePicture.SizeMode = PictureBoxSizeMode.StretchImage;
                 ((TextBoxTagClass)dateTime.Tag).EditablePicture.Image = userValidPicture;
                 ((TextBoxTagClass)dateTime.Tag).Edited = true;
@@ -777,7 +803,7 @@ namespace DtmUserInterface
                 }
                 else
                 {
-                    userValidPicture = Image.FromFile(imageDir + @"\value is changed by user.ico");
+                    userValidPicture = GetMarkImage("value is changed by user.ico");
                     ((TextBoxTagClass)dateTime.Tag).EditablePicture.SizeMode = PictureBoxSizeMode.StretchImage;
                     ((TextBoxTagClass)dateTime.Tag).EditablePicture.Image = userValidPicture;
                     ((TextBoxTagClass)dateTime.Tag).Edited = true;              
@@ -804,7 +830,7 @@ namespace DtmUserInterface
 
             if (((TextBoxTagClass)comboBox.Tag).PreviousUserInput  == null)
             {
-                userValidPicture = Image.FromFile(imageDir + @"\value is changed by user.ico");
+                userValidPicture = GetMarkImage("value is changed by user.ico");
                 ((TextBoxTagClass)comboBox.Tag).EditablePicture.SizeMode = PictureBoxSizeMode.StretchImage;
                 ((TextBoxTagClass)comboBox.Tag).EditablePicture.Image = userValidPicture;
                 ((TextBoxTagClass)comboBox.Tag).Edited = true;
@@ -818,7 +844,7 @@ namespace DtmUserInterface
                 }
                 else
                 {
-                    userValidPicture = Image.FromFile(imageDir + @"\value is changed by user.ico");
+                    userValidPicture = GetMarkImage("value is changed by user.ico");
                     ((TextBoxTagClass)comboBox.Tag).EditablePicture.SizeMode = PictureBoxSizeMode.StretchImage;
                     ((TextBoxTagClass)comboBox.Tag).EditablePicture.Image = userValidPicture;
                     ((TextBoxTagClass)comboBox.Tag).Edited = true;                 
@@ -859,7 +885,7 @@ namespace DtmUserInterface
             }
             else
             {
-                userValidPicture = Image.FromFile(imageDir + @"\value is changed by user.ico");
+                userValidPicture = GetMarkImage("value is changed by user.ico");
                 ((TextBoxTagClass)numericUpDown.Tag).EditablePicture.SizeMode = PictureBoxSizeMode.StretchImage;
                 ((TextBoxTagClass)numericUpDown.Tag).EditablePicture.Image = userValidPicture;
                 ((TextBoxTagClass)numericUpDown.Tag).Edited = true;
@@ -878,7 +904,7 @@ namespace DtmUserInterface
         /// </param>
         public void ModifyImageForComboBoxForInvalidEntry(ComboBox comboBox)
         {
-            Image invalidValueImage = Image.FromFile(imageDir + @"\invalide value.ico");
+            Image invalidValueImage = GetMarkImage("invalide value.ico");
             ((TextBoxTagClass)comboBox.Tag).EditablePicture.SizeMode = PictureBoxSizeMode.StretchImage;
             ((TextBoxTagClass)comboBox.Tag).EditablePicture.Image = invalidValueImage;
         }  
@@ -1063,8 +1089,9 @@ namespace DtmUserInterface
 
                 }
             }
-            catch  
+            catch (Exception ex)
             {
+                logService.LogMessage(LogLevel.Error, "BaseFormClass.UpdateTagAndCommandListDateTimeControl()", ex.Message);
             }
         }
 
@@ -1153,8 +1180,9 @@ namespace DtmUserInterface
                     }
                 }
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                logService.LogMessage(LogLevel.Error, "BaseFormClass.UpdateTagAndCommandListComboBoxControl()", ex.Message);
             }
         }
 
@@ -1225,8 +1253,9 @@ namespace DtmUserInterface
                     }
                 }
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                logService.LogMessage(LogLevel.Error, "BaseFormClass.UpdateTagAndCommandListNumericUpDownControl()", ex.Message);
             }
         }
 
@@ -1319,8 +1348,9 @@ namespace DtmUserInterface
                     }
                 }
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                logService.LogMessage(LogLevel.Error, "BaseFormClass.UpdateTagAndCommandListNumericUpDownControlWithDefaultValue()", ex.Message);
             }
         }
 

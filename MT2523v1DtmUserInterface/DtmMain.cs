@@ -558,6 +558,7 @@ namespace DtmUserInterface
             Image image;
 
             //Update the connection status in the tool bar.
+            this.toolStripButton_ConnectionState.Image?.Dispose();
             if (status)
             {
                 image = Image.FromFile(this.imageDir + "\\Connected.jpg");
@@ -707,7 +708,7 @@ namespace DtmUserInterface
                     if (devCmd2param != null)
                     {
                         devCmd = dmCmd;
-                        break;
+                        return devCmd;
                     }
                 }
             }
@@ -739,7 +740,7 @@ namespace DtmUserInterface
                     if (devCmd2param != null)
                     {
                         devCmd = dmCmd;
-                        break;
+                        return devCmd;
                     }
                 }
             }

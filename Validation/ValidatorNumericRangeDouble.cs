@@ -11,14 +11,14 @@ namespace Validation
         /// <summary>
         /// Initializes a new instance of the <see cref="ValidatorNumericRangeDouble" /> class.
         /// </summary>
-        public ValidatorNumericRangeDouble() : this(float.MinValue, float.MaxValue) { }
+        public ValidatorNumericRangeDouble() : this(double.MinValue, double.MaxValue) { }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ValidatorNumericRangeDouble" /> class.
         /// </summary>
         /// <param name="min">The minimum.</param>
         /// <param name="max">The maximum.</param>
-        public ValidatorNumericRangeDouble(float min, float max) : this(min, max, 0) { }
+        public ValidatorNumericRangeDouble(double min, double max) : this(min, max, 0) { }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ValidatorNumericRangeDouble" /> class.
@@ -26,7 +26,7 @@ namespace Validation
         /// <param name="min">The minimum.</param>
         /// <param name="max">The maximum.</param>
         /// <param name="step">The step.</param>
-        public ValidatorNumericRangeDouble(float min, float max, float step)
+        public ValidatorNumericRangeDouble(double min, double max, double step)
         {
             Min = min;
             Max = max;
@@ -41,15 +41,15 @@ namespace Validation
             get { return errorText; }
         }
 
-        public float Max { get; private set; }
+        public double Max { get; private set; }
 
-        public float Min { get; private set; }
+        public double Min { get; private set; }
 
-        public float Step { get; private set; }
+        public double Step { get; private set; }
 
         public bool IsValid(string parameterValue)
         {
-            float result;
+            double result;
             try
             {
                 if (parameterValue == "\b")
@@ -57,7 +57,7 @@ namespace Validation
                     return true;
                 }
 
-                result = Convert.ToSingle(parameterValue, CultureInfo.InvariantCulture);
+                result = Convert.ToDouble(parameterValue, CultureInfo.InvariantCulture);
 
                 if (result >= Min && result <= Max)
                 {

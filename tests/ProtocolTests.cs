@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Protocols;
 using Xunit;
@@ -58,6 +59,32 @@ namespace MT2523v1Dtm.Tests
             Assert.Contains("<ShortAddress shortAddress=\"3\"", response);
             string error = "";
             Assert.True(hart.OnConnectDone(response, ref error));
+        }
+
+        private static bool WithEmptyTemplate(string template, Func<bool> request)
+        {
+            string file = Path.Combine(new CallBacks.Hookfunction().ReadTemplatePath(), template);
+            string shipped = File.ReadAllText(file);
+            File.WriteAllText(file, "<FDT />");
+            try
+            {
+                return request();
+            }
+            finally
+            {
+                File.WriteAllText(file, shipped);
+            }
+        }
+
+        [Fact]
+        public void RequestsFromATemplateWithoutTheirElementAreRefused()
+        {
+            FDTInterfaces.FieldBusHART hart = new FDTInterfaces.FieldBusHART();
+            string document = "", commid = "";
+            Assert.False(WithEmptyTemplate("HartConnectRequestTemplate.xml", () => hart.OnConnectStart("0", "LT-101", ref document)));
+            Assert.False(WithEmptyTemplate("HartDisconnectRequestTemplate.xml", () => hart.OnDisconnectStart("ref-1", ref document)));
+            Assert.False(WithEmptyTemplate("HartDataExchangeRequestTemplate.xml", () => hart.OnDataExchangeRequest("", ref commid)));
+            Assert.Equal("", document);
         }
 
         [Fact]

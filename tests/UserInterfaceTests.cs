@@ -1,9 +1,13 @@
+using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DtmUserInterface;
 using FdtFrame;
+using FdtXmler.Communication;
 using FDTInterfaces;
 using Jigfdt.COMInterop;
 using Jigfdt.Fdt100;
@@ -11,7 +15,7 @@ using Xunit;
 
 namespace MT2523v1Dtm.Tests
 {
-    public class UserInterfaceTests : System.IDisposable
+    public class UserInterfaceTests : IDisposable
     {
         private readonly Online online = new Online();
         private readonly DtmMain dtmMain = new DtmMain();
@@ -45,7 +49,7 @@ namespace MT2523v1Dtm.Tests
         private void Choose(ComboBox comboBox, string item)
         {
             comboBox.SelectedIndex = comboBox.Items.IndexOf(item);
-            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(comboBox, new object[] { System.EventArgs.Empty });
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(comboBox, new object[] { EventArgs.Empty });
         }
 
         [Fact]
@@ -73,7 +77,9 @@ namespace MT2523v1Dtm.Tests
         public void ConnectionStateIsShownAndEnablesTheButtons()
         {
             Assert.Equal("Connected", Button("toolStripButton_ConnectionState").Text);
+            Image connected = Button("toolStripButton_ConnectionState").Image;
             dtmMain.OnlineStateChanged(false);
+            Assert.Throws<ArgumentException>(() => connected.Width);
             Assert.Equal("Disconnected", Button("toolStripButton_ConnectionState").Text);
             Assert.False(Button("btnUpload").Enabled);
             Assert.False(Button("btnConfigure").Enabled);
@@ -115,6 +121,9 @@ namespace MT2523v1Dtm.Tests
             TextBoxTagClass changed = (TextBoxTagClass)Find<ComboBox>("pv_units").Tag;
             Assert.True(changed.Edited);
             Assert.NotNull(changed.EditablePicture.Image);
+            Image marked = changed.EditablePicture.Image;
+            Choose(Find<ComboBox>("pv_units"), "cm");
+            Assert.Same(marked, changed.EditablePicture.Image);
             Button("btnDownload").PerformClick();
             Online.Pump(() => online.Channel.Device.Responses[130][0] == 48);
             Assert.Equal(new byte[] { 48, 32, 1 }, online.Channel.Device.Responses[130]);
@@ -182,8 +191,31 @@ namespace MT2523v1Dtm.Tests
         public void NumericControlShowsItsValueWithoutToolTip()
         {
             NumericUpDown upDown = new NumericUpDown();
-            new BaseFormClass(dtmMain).UpdateTagAndCommandListNumericUpDownControl(new FdtXmler.Communication.IncludedParam { name = "PV", value = "7" }, upDown, new PictureBox(), null);
+            new BaseFormClass(dtmMain).UpdateTagAndCommandListNumericUpDownControl(new IncludedParam { name = "PV", value = "7" }, upDown, new PictureBox(), null);
             Assert.Equal("7", upDown.Text);
+        }
+
+        [Fact]
+        public void ControlSetupErrorsAreLogged()
+        {
+            BaseFormClass screen = new BaseFormClass(dtmMain);
+            screen.UpdateTagAndCommandListDateTimeControl(new IncludedParam { name = "DATE", value = "32/Foo/2024" }, new DateTimePicker(), new PictureBox());
+            screen.IsFirstTime = false;
+            IncludedParam tag = new IncludedParam { name = "TAG", value = "LT-101" };
+            screen.UpdateTagAndCommandListTextBox(tag, new TextBox { Tag = "LT-101" }, new PictureBox());
+            screen.UpdateTagAndCommandListTextBox(tag, new TextBox { Tag = "LT-101" }, new PictureBox(), null);
+            screen.UpdateTagAndCommandListComboBoxControl(tag, new ComboBox { Tag = "0" }, new PictureBox(), null, null, null);
+            screen.UpdateTagAndCommandListNumericUpDownControl(tag, new NumericUpDown { Tag = "7" }, new PictureBox(), null);
+            screen.UpdateTagAndCommandListNumericUpDownControlWithDefaultValue(tag, new NumericUpDown { Tag = "7" }, new PictureBox(), null, "0");
+            string log = File.ReadAllText(Path.Combine(screen.hkfunc.GetLoggerPath(), "ErrorLogger.log"));
+            Assert.Equal(6, Regex.Matches(log, @"Level: Error, Source: BaseFormClass\.UpdateTagAndCommandList").Count);
+        }
+
+        [Fact]
+        public void ParameterReadByTwoCommandsBelongsToTheFirst()
+        {
+            online.Dtm.GenFDTDTMDevParams.DevCommandsList[0].DevCmdList.Find(c => c.cmd == 130).ParamsReadList[0].DevCmd2ParamList.Add(new DevCmd2Param { nm = "PV" });
+            Assert.Equal(3, dtmMain.GetDevCommand("PV").cmd);
         }
 
         [Fact]

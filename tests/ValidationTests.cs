@@ -42,6 +42,7 @@ namespace MT2523v1Dtm.Tests
             Assert.Equal("Parameter value is out of range [0,10].", validator.ErrorMessage);
             Assert.False(validator.IsValid("1.5"));
             Assert.True(new ValidatorNumericRangeDouble(0, 10).IsValid("1.5"));
+            Assert.True(new ValidatorNumericRangeDouble().IsValid("1e300"));
         }
 
         [Fact]
