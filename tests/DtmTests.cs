@@ -57,6 +57,16 @@ namespace MT2523v1Dtm.Tests
                 XmlDocument functions = new XmlDocument();
                 functions.LoadXml(idtm.GetFunctions(""));
                 Assert.Equal("OnlineParameterize", functions.GetElementsByTagName("Function")[0].Attributes["fdt:name"].Value);
+                string functionsFile = online.Dtm.hkfunc.OnDTMBOGetDefFunctions();
+                File.Move(functionsFile, functionsFile + ".away");
+                try
+                {
+                    Assert.Equal("", idtm.GetFunctions(""));
+                }
+                finally
+                {
+                    File.Move(functionsFile + ".away", functionsFile);
+                }
 
                 Assert.True(idtm.SetLanguage(1033));
                 Assert.False(idtm.SetLanguage(1031));
